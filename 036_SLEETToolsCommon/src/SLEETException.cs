@@ -1,0 +1,34 @@
+using System;
+
+namespace SLEETTools.Common
+{
+    /// <summary>
+    /// Exception type for file and test errors in these tools.
+    /// </summary>
+    [Serializable]
+    public class SLEETException : Exception
+    {
+        public SLEETException() : base()
+        {
+        }
+
+        public SLEETException(string message) : base(message)
+        {
+        }
+
+        /// <summary>
+        /// Formats the message with string.Format, so braces in a plain message must be escaped.
+        /// </summary>
+        public SLEETException(string format, params object[] args) : base(string.Format(format, args))
+        {
+        }
+
+        public SLEETException(string message, Exception innerException) : base(message, innerException)
+        {
+        }
+
+        public SLEETException(string format, Exception innerException, params object[] args) : base(string.Format(format, args), innerException)
+        {
+        }
+    }
+}
