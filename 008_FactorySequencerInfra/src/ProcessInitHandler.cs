@@ -9,7 +9,6 @@ using System.Text;
 using ProcLauncherInfra;
 using ProcLauncherInfra.Parsers;
 using ProcLauncherInfra.Runnable;
-using ProcLauncherInfra.Runnable.PluginElementInfra;
 using FactorySequencerInfra.Common;
 
 namespace FactorySequencerInfra

@@ -200,12 +200,11 @@ namespace ProcLauncherInfra
                 out var subFolderName,
                 out var timeOut, out var minTime, out var rCodeBase,
                 out var powerShellDir);
-            // The first space-separated token is the executable. Replace strips every occurrence
-            // of that token, including any inside the arguments. For example, "a.exe -x a.exe"
-            // gives the arguments "-x".
+            // The first space-separated token is the executable, the rest are the arguments. For
+            // example, "a.exe -x a.exe" gives the arguments "-x a.exe".
             var splitted = commandString.Split(' ');
             var exeName = splitted.First().Trim();
-            var arguments = commandString.Replace(exeName, string.Empty).Trim();
+            var arguments = string.Join(" ", splitted.Skip(1)).Trim();
             var dir = string.Empty;
             // Path.Combine returns exeName alone if it is rooted, ignoring the subfolder.
             var fullpath = string.IsNullOrEmpty(subFolderName)
@@ -235,7 +234,7 @@ namespace ProcLauncherInfra
                 out var powerShellDir);
             var splitted = commandString.Split(' ');
             var exeName = splitted.First().Trim();
-            var arguments = commandString.Replace(exeName, string.Empty).Trim();
+            var arguments = string.Join(" ", splitted.Skip(1)).Trim();
             var fullpath = exeName;
             var displayedPath = exeName ?? "";
             return new FactoryExeElement(false, true, name, 0, true, fullpath, cancellationTokenSource, arguments,

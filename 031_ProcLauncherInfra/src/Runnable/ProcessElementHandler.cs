@@ -79,6 +79,8 @@ namespace ProcLauncherInfra.Runnable
                 throw new TimeOutException();
             }
 
+            // Only the wait without a time out also waits for the redirected output to be read.
+            mProcess.WaitForExit();
             return mProcess.ExitCode;
         }
 
