@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using Infra.Transports.DeviceHandler;
 using ProtocolManager;
+using EErrorCodes = Infra.Transports.DeviceHandler.EErrorCodes;
 using System.Threading;
 using System.Threading.Tasks;
 using System;

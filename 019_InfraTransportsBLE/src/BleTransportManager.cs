@@ -3,6 +3,7 @@
 using Infra.Transports.DeviceHandler;
 using Infra.Transports.HidDevice;
 using ProtocolManager;
+using EErrorCodes = ProtocolManager.EErrorCodes;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -399,7 +400,7 @@ namespace Infra.Transports.BLE
             uint headerLength = 0;
             // Returns null both when the header cannot be parsed and when no service is registered
             // for it. SendData turns either case into InvalidParameter.
-            if (!_headerParser.ParseHeader(headerBytes, out header, out headerLength))
+            if (!_headerParser.ParseHeader(headerBytes, out header, ref headerLength))
                 return null;            
             if (_bleServicesMap.ContainsKey(header) == false)
                 return null;
@@ -414,7 +415,7 @@ namespace Infra.Transports.BLE
         {
             THeader header = new THeader();
             uint headerLength = 0;
-            if (!_headerParser.ParseHeader(messageBytes, out header, out headerLength))
+            if (!_headerParser.ParseHeader(messageBytes, out header, ref headerLength))
                 return null;
             // headerLength comes from the parser and is the number of leading bytes removed. A
             // message that is only a header gives an empty payload.

@@ -131,11 +131,11 @@ namespace Infra.Transports.BLE
                         Thread.Sleep(100);
                         if (_inReportType == EHidReportType.FeatureType)
                         {
-                            taskStatus = _hidDevice.GetFeatureReport((byte)_inReportId, ref reportData);
+                            taskStatus = _hidDevice.GetFeatureReport((byte)_inReportId, out reportData);
                         }
                         else if (_inReportType == EHidReportType.InputType)
                         {
-                            taskStatus = _hidDevice.GetInputReport((byte)_inReportId, ref reportData);
+                            taskStatus = _hidDevice.GetInputReport((byte)_inReportId, out reportData);
                         }
                     });
                 }

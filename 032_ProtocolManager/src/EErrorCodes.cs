@@ -17,6 +17,22 @@ namespace ProtocolManager
         TransportError = 10,
         WrongMessageCheckSum = 11,
         InitializationError = 12,
-        DeviceNotFound = 13
+        DeviceNotFound = 13,
+        IOBusy = 14,
+        InvalidOperationError = 15,
+        TransportMngrIsClosedError = 16,
+        ProtocolViolation = 17,
+        FailedOpenDevice = 18,
+
+        // Other spellings the transports (012, 019) and pen tools (017) use for the codes above.
+        Ok = NoError,
+        success = NoError,
+        InvalidParameter = WrongArguments,
+        DeviceDisconnected = TransportLayerDisconnected,
+        IOError = TransportLayerError,
+        NetworkError = TransportLayerError,
+        OperationCanceled = OperationCanceledOrTimedOut,
+        CancellOperation = OperationCanceledOrTimedOut,
+        DeviceInitError = InitializationError
     }
 }

@@ -3,6 +3,7 @@ using Infra.Transports.DeviceHandler;
 using Infra.Transports.HidDevice;
 using Infra.Utils;
 using ProtocolManager;
+using EErrorCodes = ProtocolManager.EErrorCodes;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
