@@ -93,6 +93,32 @@ namespace ThcDriver
 
         #endregion
 
+        #region constructor
+
+        /// <summary>
+        /// The clock divider and driving strengths go to the bridge devices; the SPI line mode and
+        /// clock rate are applied in Connect.
+        /// </summary>
+        public ThcProtocol(bool isTesting, FT4222_SPIMode ftdiSpiMode, FT4222_ClockRate clkRate, FT4222_SPIClock spiClock,
+            SPI_DrivingStrength clockStrength, SPI_DrivingStrength ioStrength, SPI_DrivingStrength ssoStrength,
+            string deviceSerialNumber, string deviceGpioSerialNumber)
+        {
+            _isTesting = isTesting;
+            _ftdiSpiMode = ftdiSpiMode;
+            _clkRate = clkRate;
+            _deviceSerialNumber = deviceSerialNumber;
+            _deviceGpioSerialNumber = deviceGpioSerialNumber;
+            _device = new FtSpiDevice(spiClock, clockStrength, ioStrength, ssoStrength);
+            _deviceGpio = new FtSpiDevice(spiClock, clockStrength, ioStrength, ssoStrength);
+            _messagesQueue = new ConcurrentQueue<byte[]>();
+            _cancellationTokenSource = new CancellationTokenSource();
+            _g6ChipTransportManager = new G6ChipTransportManager(ref _cancellationTokenSource);
+            _g6ChipTransportManager.InteruptTriggered += InteruptTriggered;
+            _messagesSenderThread = new Thread(MessagesSender) { IsBackground = true };
+        }
+
+        #endregion
+
         #region interrupt handlers
 
         /// <summary>
@@ -336,7 +362,13 @@ namespace ThcDriver
                 return false;
             }
 
-            return ConfigureFtdiDevice();
+            if (!ConfigureFtdiDevice())
+            {
+                return false;
+            }
+
+            _messagesSenderThread.Start();
+            return true;
         }
 
         /// <summary>
@@ -364,7 +396,7 @@ namespace ThcDriver
             }
 
             _log.Trace($"Read Required Register address: {address}");
-            return _g6ChipTransportManager.Read(address, ref data, REQUIRED_REGISTER_DATA_SIZE, true, ref writeBuffer);
+            return _g6ChipTransportManager.Read(address, out data, REQUIRED_REGISTER_DATA_SIZE, true, out writeBuffer);
         }
 
         public FT_STATUS ReadBulkDataRegister(UInt32 address, int size, out byte[] data, out byte[] writeBuffer, bool isFirstReadCommnad)
@@ -380,7 +412,7 @@ namespace ThcDriver
             }
 
             _log.Trace($"Bulk Required Register address: {address}");
-            return _g6ChipTransportManager.Read(address, ref data, (ushort)size, isFirstReadCommnad, ref writeBuffer);
+            return _g6ChipTransportManager.Read(address, out data, (ushort)size, isFirstReadCommnad, out writeBuffer);
         }
 
         public FT_STATUS ReadAllRequiredRegister(out byte[] data, out byte[] writeBuffer)
@@ -396,7 +428,7 @@ namespace ThcDriver
             }
 
             _log.Info($"Read Required Register address: {0}");
-            return _g6ChipTransportManager.Read(0, ref data, ALL_REQUIRED_REGISTER_DATA_SIZE, true, ref writeBuffer);
+            return _g6ChipTransportManager.Read(0, out data, ALL_REQUIRED_REGISTER_DATA_SIZE, true, out writeBuffer);
         }
 
         public FT_STATUS WriteRequiredRegister(UInt32 address, byte[] data, out byte[] writeBuffer)
@@ -411,7 +443,7 @@ namespace ThcDriver
             }
 
             _log.Info($"Write Required Register address: {address}");
-            return _g6ChipTransportManager.Write(address, data, ref writeBuffer);
+            return _g6ChipTransportManager.Write(address, data, out writeBuffer);
         }
 
         public FT_STATUS SetFeature(byte[] data, out List<byte[]> writeBuffers)
@@ -428,7 +460,7 @@ namespace ThcDriver
             {
                 GenerateWriteDataHeader(dataWithAlignment.Length, out var writeDataHeader);
                 var dataToSend = Helpers.StructureToByteArray(writeDataHeader).Concat(dataWithAlignment).ToArray();
-                var statusRes = _g6ChipTransportManager.Write(DATA_BULK_REGISTER_START_ADDRESS, dataToSend, ref writeBuffer);
+                var statusRes = _g6ChipTransportManager.Write(DATA_BULK_REGISTER_START_ADDRESS, dataToSend, out writeBuffer);
                 writeBuffers.Add(writeBuffer);
 
                 return statusRes;
@@ -442,7 +474,7 @@ namespace ThcDriver
                 {
                     // Block i goes to 0x1000 + i*64, matching the 64 byte stride of the split;
                     // individual write statuses are not checked, so this path returns FT_OK.
-                    var status = _g6ChipTransportManager.Write((UInt32)(BULK_REGISTER_MIN_VALUE + i * BULK_MAX_LENGTH), dataToSend[i], ref writeBuffer);
+                    var status = _g6ChipTransportManager.Write((UInt32)(BULK_REGISTER_MIN_VALUE + i * BULK_MAX_LENGTH), dataToSend[i], out writeBuffer);
                     writeBuffers.Add(writeBuffer);
                 }
             }

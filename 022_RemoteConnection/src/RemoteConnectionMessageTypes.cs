@@ -30,7 +30,8 @@ namespace RemoteConnection
         NCP_USB_SENSOR = 2,
         NCP_SPI_SENSOR = 3,
         NCP_I2C_SENSOR = 4,
-        SPI_SPI_SENSOR = 5
+        SPI_SPI_SENSOR = 5,
+        Ncp = NCP_AUTO_SENSOR
     }
 
     /// <summary>
@@ -43,6 +44,7 @@ namespace RemoteConnection
         /// not change.
         /// </summary>
         STATUS_OK = 0,
+        Ok = STATUS_OK,
         STATUS_GENERAL_ERROR = 1,
         STATUS_NOT_CONNECTED_TO_SERVER = 2,
         STATUS_CONNECTION_TO_SERVER_FAILED = 3,

@@ -100,10 +100,10 @@ namespace RemoteConnection
             {
                 _listenerCancellationToken?.Cancel();
                 // The listener can take up to one read timeout to notice cancellation, so 7000 ms
-                // leaves room above the 5000 ms read timeout.
+                // leaves room above the 5000 ms read timeout. A listener still running then ends
+                // once the sockets below are disposed (Thread.Abort is not supported on .NET).
                 if (!mListenerThreadCloseEvent.WaitOne(WAIT_CLOSE_TIMEOUT_MS))
                 {
-                    _listenerThread?.Abort();
                     _listenerThread = null;
                 }
             }

@@ -66,12 +66,9 @@ namespace HidNCPTransport
                 object ptrWrapper = new object();
                 HandleRef href = new HandleRef(ptrWrapper, _listenWindow);
                 Win32API.PostMessage(href, (uint)Win32API.WindowsMessages.WM_CLOSE, IntPtr.Zero, IntPtr.Zero);
-                // If the thread does not signal within the timeout, it is aborted so that
-                // StopListen does not block.
-                if (!mListenerThreadCloseEvent.WaitOne(WAIT_EVENT_TIMEOUT))
-                {
-                    _listenerThread.Abort();
-                }
+                // If the thread does not signal within the timeout, it is left to end with the
+                // process (a background thread) so that StopListen does not block.
+                mListenerThreadCloseEvent.WaitOne(WAIT_EVENT_TIMEOUT);
                 _listenWindow = IntPtr.Zero;
             }
 
@@ -107,7 +104,7 @@ namespace HidNCPTransport
             }
         
             var listenerThreadDel = new ThreadStart(ListenerThreadFunc);
-            _listenerThread = new Thread(listenerThreadDel);
+            _listenerThread = new Thread(listenerThreadDel) { IsBackground = true };
             _listenerThread.Start();
 
             // The ready event is set only after the window is created and raw input is registered.

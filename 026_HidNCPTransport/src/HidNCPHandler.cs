@@ -50,7 +50,7 @@ namespace HidNCPTransport
 
         #region Public
 
-        public HidNcpHandler(HostTelemetryClient telemetryClient)
+        public HidNcpHandler(HostTelemetryClient telemetryClient = null)
         {
             _isConnected = false;
             _connectionType = NCP_CONNECTION_TYPE.NCP_CONNECTION_TYPE_NONE;

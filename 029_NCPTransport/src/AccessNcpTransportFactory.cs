@@ -21,7 +21,8 @@ namespace NCPTransport
             int generalPort = DEFAULT_GENERAL_PORT,
             int unsolicitedPort = DEFAULT_UNSOLICITED_PORT, string dumpPath = "",
             UnsolicitedMessageCallback unsolicitedMessageCallback = null, TransportType forceTransportType = TransportType.NcpOverHidTransport,
-            bool isForceTransport = false, FtdiTransportConfig ftdiTransportConfig = null)
+            bool isForceTransport = false, FtdiTransportConfig ftdiTransportConfig = null,
+            HeatReportDelegate heatReportDelegate = null)
         {
             if (isForceTransport)
             {

@@ -1,6 +1,7 @@
 using System;
 using NCPTransportAPI;
 using NCPTransportAPI.NCPMessages;
+using NCPTypes = NCPTransportAPI.NCPTypes;
 using TransportCS;
 
 namespace NCPTransport
@@ -76,6 +77,10 @@ namespace NCPTransport
 
             return writeMessage;
         }
+
+        // WriteMessage above hands each message to the driver, which frames it itself; no raw frame
+        // is ever written through this path.
+        protected override bool Write(byte[] buffer) => false;
 
         public override bool TryGetLatestDeviceMessage(ref byte msgGroup, ref byte msgCode, ref byte sid, ref uint returnCode) =>
                 mDevice.TryGetLatestDeviceMessage(ref msgGroup, ref msgCode, ref sid, ref returnCode);

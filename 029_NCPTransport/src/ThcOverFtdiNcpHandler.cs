@@ -110,13 +110,13 @@ namespace NCPTransport
             FeatureIdHeaderHandler.AddFeatureIdHeader(buffer, out var buff, false);
             var ncpBufferStr = NCPMessagesParser.NCPBufferToString(buff);
             // The dump handler is optional; without one, only the log line is written.
-            _dumpHandler?.DumpNCPBuffer(ncpBufferStr, NCPBufferType.NCP_COMMAND);
+            _dumpHandler?.DumpNcpBuffer(ncpBufferStr, NcpBufferType.NcpBufferTypeSent);
             _ncpLog.Info($"HidD_SetFeature: {ncpBufferStr}");
 
             List<byte[]> responses;
             // The responses from SetFeature are discarded here; replies come back through
             // DataAvailableEvent instead.
-            return mThcProtocol.SetFeature(buff, out responses);
+            return mThcProtocol.SetFeature(buff, out responses) == FT_STATUS.FT_OK ? NCP_STATUS.NCP_STATUS_SUCCESS : NCP_STATUS.NCP_STATUS_FAILURE;
         }
 
         #endregion

@@ -8,6 +8,8 @@ namespace NCPTransport
         NcpThcOverFtdiTransport, // combination of NCP and THC over FTDI SPI
         NcpOverHidTransport, // NCP over HID
         NcpOverHidTransportNew, // NCP over HID for the new SDK
-        NcpOverRimTransport  // NCP over RIM
+        NcpOverRimTransport,  // NCP over RIM
+        SerialNew, // forced type of the Digitizer tools (used only with isForceTransport)
+        TcpEthernetTransport // NCP to a remote debug server over TCP (IP device paths)
     }
 }

@@ -12,7 +12,11 @@ namespace NCPTransportAPI.NCPTypes
         Unknown = 0,
         Pass = 1,
         Fail = 2,
-        InProgress = 3
+        InProgress = 3,
+        CAL_RESULT_SUCCEEDED = Pass,
+        CAL_RESULT_FAILED = Fail,
+        CAL_RESULT_IN_PROCESS = InProgress,
+        CAL_RESULT_TURN_OVER = 4
     }
 
     /// <summary>

@@ -32,6 +32,16 @@ namespace NCPTransportAPI.NCPTypes
         MTRIG = 34,
         MW = 35,
         ProductionMode = 36,
+        /// <summary>
+        /// The chip serial number command goes to the CNM group.
+        /// </summary>
+        TESTER = CNM,
+        Embedded_Debug = EmbeddedDebug,
+        /// <summary>
+        /// The LFF stream and its control report (MWCodes.eCNM_LFF_CONTROL_GET/SET) are middleware
+        /// messages.
+        /// </summary>
+        Embedded_LifeForceFileApi = MW,
     }
 
     /// <summary>
@@ -81,6 +91,11 @@ namespace NCPTransportAPI.NCPTypes
         /// Evaluates to 8193 (8192 + 1).
         /// </summary>
         E_DBG_MSG_LAST = (1 << 13) + 1,
+        DISABLE = E_DBG_MSG_NONE,
+        /// <summary>
+        /// The one category the LFF data provider switches on to receive the middleware stream.
+        /// </summary>
+        INSPECT_EXTERNAL_ONLY = E_DBG_MSG_INFORMER,
     }
 
     /// <summary>
@@ -234,6 +249,7 @@ namespace NCPTransportAPI.NCPTypes
     /// </summary>
     public enum CNMCodes : byte
     {
+        eCNM_CONTROL_FW_VERSION_GET = 1,
         eCNM_CONTROL_BL_VERSION_GET = 3,
         eCNM_CONTROL_FW_TYPE_GET = 5,
         eCNM_CONTROL_GET_OTFC_STATUS = 0x10,
@@ -274,7 +290,8 @@ namespace NCPTransportAPI.NCPTypes
         eCNM_GET_TESTER_MODE = 0x6C,
         eCNM_CONTROL_GET_SET_PANEL_ALIGNMENT_OFFSET = 0x70,
         eCNM_TOGGLE_STOP_CYCLE = 0x71,
-        eCNM_GET_CHIP_SERIAL_NUMBER = 0x72
+        eCNM_GET_CHIP_SERIAL_NUMBER = 0x72,
+        CNM_971_TESTER_GET_SERIAL_NUMBER = eCNM_GET_CHIP_SERIAL_NUMBER
 
     }
 

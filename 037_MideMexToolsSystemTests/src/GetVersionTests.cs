@@ -10,6 +10,7 @@ namespace MideMex.ToolsSystemTests
     /// state carries between tests.
     /// </summary>
     [TestFixture]
+    [Category("Device")]
     public class GetVersionTests
     {
         private GetVersionToolOption _options;
