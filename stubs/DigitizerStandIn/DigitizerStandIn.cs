@@ -62,21 +62,13 @@ namespace DigitizerStandIn
             int unsolicitedPort = args.Length > 1 ? int.Parse(args[1]) : 8001;
             using var standIn = Start(generalPort, unsolicitedPort);
             Console.WriteLine($"Digitizer stand-in listening on 127.0.0.1, general port {standIn.GeneralPort}, " +
-                              $"unsolicited port {standIn.UnsolicitedPort}. Ctrl+C or end of input stops it.");
+                              $"unsolicited port {standIn.UnsolicitedPort}. Ctrl+C stops it.");
             var stop = new ManualResetEvent(false);
             Console.CancelKeyPress += (_, e) =>
             {
                 e.Cancel = true;
                 stop.Set();
             };
-            new Thread(() =>
-            {
-                while (Console.In.ReadLine() != null)
-                {
-                }
-
-                stop.Set();
-            }) { IsBackground = true }.Start();
             stop.WaitOne();
         }
 
