@@ -45,6 +45,10 @@ public enum SystemStateTypeProto {
   /// OriginalName keeps the schema names, which reflection and JSON formatting use.
   /// </summary>
   [pbr::OriginalName("A__SEARCH_PEN___SINGLE_TOUCH")] ASearchPenSingleTouch = 0,
+  /// <summary>
+  /// Spelling SelfCap.cs uses for its zero default; not the preferred name when formatting.
+  /// </summary>
+  [pbr::OriginalName("A__SEARCH_PEN___SINGLE_TOUCH", PreferredAlias = false)] StNorm = ASearchPenSingleTouch,
   [pbr::OriginalName("B__DETECT_SYNC_PEN___NO_TOUCH")] BDetectSyncPenNoTouch = 1,
   [pbr::OriginalName("C__SEARCH_PEN___TRACK_TOUCH")] CSearchPenTrackTouch = 2,
   [pbr::OriginalName("D__TRACK_PEN___SINGLE_TOUCH")] DTrackPenSingleTouch = 3,

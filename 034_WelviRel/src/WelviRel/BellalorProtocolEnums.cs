@@ -5,7 +5,8 @@ using pb = global::Google.Protobuf;
 using pbc = global::Google.Protobuf.Collections;
 using pbr = global::Google.Protobuf.Reflection;
 using scg = global::System.Collections.Generic;
-namespace WelviRel {
+// The generated messages name these enums in the global namespace. PenTypesProto and SystemStateTypeProto
+// are built from PenTypes.cs and SystemStateType.cs, so their copies here stay in namespace WelviRel.
 
   #region Enums
   /// <summary>
@@ -17,6 +18,10 @@ namespace WelviRel {
     ///statistics
     /// </summary>
     [pbr::OriginalName("EVAL")] Eval = 0,
+    /// <summary>
+    /// Spelling MaestroMsg.cs uses for its default; not the preferred name when formatting.
+    /// </summary>
+    [pbr::OriginalName("EVAL", PreferredAlias = false)] EVAL = Eval,
     /// <summary>
     /// requests the following addresses data:
     ///eAT_T_PEN_SEARCH_STATUS_COMMAND,
@@ -474,6 +479,7 @@ namespace WelviRel {
     [pbr::OriginalName("eMAX_DEBUG_WINDOWS")] EMaxDebugWindows = 41,
   }
 
+namespace WelviRel {
   /// <summary>
   /// Only 0 to 2 are real pen kinds; PenNoisyModeMax is the bound for checks and an unset field
   /// reads as PenNoisyModeNoNoisy.
@@ -496,6 +502,7 @@ namespace WelviRel {
     /// </summary>
     [pbr::OriginalName("PEN_NOISY_MODE_MAX")] PenNoisyModeMax = 3,
   }
+}
 
   /// <summary>
   /// None is zero so a point left unset is neither A nor B.
@@ -551,6 +558,7 @@ namespace WelviRel {
     [pbr::OriginalName("STRING")] String = 1,
   }
 
+namespace WelviRel {
   /// <summary>
   /// The letter in each original name matches the declaration order, A at 0 up to J at 9; keep the
   /// letters and numbers in step when adding a state.
@@ -594,6 +602,7 @@ namespace WelviRel {
     [pbr::OriginalName("I__WAKE_ON_TOUCH_IDLE")] IWakeOnTouchIdle = 8,
     [pbr::OriginalName("J__WAKE_ON_TOUCH_TRACK_TOUCH")] JWakeOnTouchTrackTouch = 9,
   }
+}
 
   /// <summary>
   /// MaxNum is a bound, not a blob kind, and Finger is what an unset blob field reads as.
@@ -774,6 +783,5 @@ namespace WelviRel {
   }
   #endregion
 
-}
 
 #endregion Designer generated code

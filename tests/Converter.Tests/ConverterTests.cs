@@ -1,0 +1,78 @@
+using System;
+using System.IO;
+using NUnit.Framework;
+using SoftTouch2InsightConverter;
+
+namespace Converter.Tests
+{
+    [TestFixture]
+    public class ConverterTests
+    {
+        private string _recording;
+        private string _outDir;
+
+        [SetUp]
+        public void SetUp()
+        {
+            _recording = Path.Combine(TestContext.CurrentContext.TestDirectory, "example", "twoFrames.bin");
+            _outDir = Path.Combine(Path.GetTempPath(), "ConverterTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_outDir);
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            Directory.Delete(_outDir, true);
+        }
+
+        [Test]
+        public void ConvertToInsight_TwoFrameRecording_WritesTwoPacketsAndTwoCsvRows()
+        {
+            string insight = Path.Combine(_outDir, "twoFrames_insight.bin");
+            string csv = Path.Combine(_outDir, "twoFrames.csv");
+            SoftTouch2InsightConverter.Converter converter = new SoftTouch2InsightConverter.Converter();
+
+            Assert.IsTrue(converter.ConvertToInsight(_recording, insight, csv));
+
+            Assert.AreEqual(2, converter.ReadedPackets);
+            Assert.AreEqual(2, converter.ConvertedPackets);
+            Assert.AreEqual(0, converter.RejectedPacktes);
+            // Each packet: record header 5 + packet header 7 + 24 payload bytes + footer 12.
+            Assert.AreEqual(2 * (5 + 7 + 24 + 12), new FileInfo(insight).Length);
+            string[] rows = File.ReadAllLines(csv);
+            Assert.AreEqual(3, rows.Length);
+            Assert.AreEqual("0,0x00000000,0x10,0x00000034,0,1,0,0x1,24,(Header)(Topology)", rows[1]);
+            Assert.AreEqual("0,0x00000074,0x10,0x00000034,1,1,0,0x1,24,(Header)(Topology)", rows[2]);
+        }
+
+        [Test]
+        public void ConvertToInsight_TruncatedRecording_FailsAfterFirstPacket()
+        {
+            string truncated = Path.Combine(_outDir, "truncated.bin");
+            byte[] data = File.ReadAllBytes(_recording);
+            File.WriteAllBytes(truncated, data[..(data.Length - 4)]);
+            SoftTouch2InsightConverter.Converter converter = new SoftTouch2InsightConverter.Converter();
+
+            Assert.IsFalse(converter.ConvertToInsight(truncated, Path.Combine(_outDir, "out.bin"), Path.Combine(_outDir, "out.csv")));
+
+            Assert.AreEqual(1, converter.ConvertedPackets);
+        }
+
+        [Test]
+        public void GetCycleHeader_ReadsShippedCycleHeaderXml()
+        {
+            string previous = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = TestContext.CurrentContext.TestDirectory;
+            try
+            {
+                byte[] header = new SoftTouch2InsightConverter.Converter().GetCycleHeader(0x24, 1, 1000, 7);
+
+                Assert.AreEqual(new byte[] { 0, 31, 8, 0, 0x24, 1, 7, 0, 0xE8, 0x03, 0, 0 }, header);
+            }
+            finally
+            {
+                Environment.CurrentDirectory = previous;
+            }
+        }
+    }
+}
