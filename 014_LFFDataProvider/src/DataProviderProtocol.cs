@@ -1,5 +1,6 @@
 using NCPTransport;
 using NCPTransportAPI;
+using NCPTypes = NCPTransportAPI.NCPTypes;
 
 namespace LFF_DataProvider
 {

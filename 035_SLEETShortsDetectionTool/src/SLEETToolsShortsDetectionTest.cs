@@ -1,4 +1,3 @@
-using CommandLine;
 using DigitizerTools.Common;
 using NCPTransport;
 using NLog;

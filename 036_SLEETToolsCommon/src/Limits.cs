@@ -60,6 +60,20 @@ namespace SLEETTools.Common
         XtalkHVUniformityOutOfSpec = 44,
         XTalkHVPixelUniformityOutOfSpec = 45,
         /// <summary>
+        /// Other spellings the shorts detection tool uses for the codes above.
+        /// </summary>
+        Success = Sucsess,
+        NOERROR = Sucsess,
+        InternalError = GenericError,
+        UNEXPECTED = Fatal,
+        CONNECT_FAILED = NCPTransportError,
+        REPORT_NOT_SAVED = GenerateReportFailed,
+        ShortsRefValueLowerThanMin = ReferenceValueOutOfSpecLimitLow,
+        ShortsRefValueHigherThanMax = ReferenceValueOutOfSpecLimitHigh,
+        ShortsDetectionValueLowerThanMin = ShortValueOutOfSpecLimitLow,
+        ShortsDetectionValueHigherThanMax = ShortValueOutOfSpecLimitHigh,
+        TestFailUniformityLowerThanMin = ShortsUniformityError,
+        /// <summary>
         /// Upper bound marker, kept well apart from the real codes.
         /// </summary>
         Max_Error = 9999

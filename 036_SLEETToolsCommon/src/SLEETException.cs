@@ -23,6 +23,14 @@ namespace SLEETTools.Common
         {
         }
 
+        /// <summary>
+        /// Keeps the error code in HResult.
+        /// </summary>
+        public SLEETException(string message, SLEETErrorCodes errorCode) : base(message)
+        {
+            HResult = (int)errorCode;
+        }
+
         public SLEETException(string message, Exception innerException) : base(message, innerException)
         {
         }

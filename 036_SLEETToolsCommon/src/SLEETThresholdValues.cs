@@ -50,6 +50,17 @@ namespace SLEETTools.Common
         public double[] HUniformityMax;
         public double[] VUniformityMax;
         public int limitFileFormat = 1;
+
+        /// <summary>
+        /// The report's names for the limits-file formats: one reference range for all sensors, or
+        /// one per direction.
+        /// </summary>
+        public enum LimitFileFormat
+        {
+            ALL_SENSORS = LimitsFileFormat.version1,
+            PER_SENSOR = LimitsFileFormat.version2
+        }
+
         /// <summary>
         /// Array sizes come from the topology sensor counts, so the file must match the layout; any
         /// failure is logged and turned into an ErrorInLimitsFile exception.

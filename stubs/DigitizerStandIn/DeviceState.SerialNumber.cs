@@ -6,6 +6,9 @@ namespace DigitizerStandIn
 {
     public partial class DeviceState
     {
+        /// <summary>
+        /// Serial number of entity 0; entity n answers ChipSerialNumber + n.
+        /// </summary>
         public ulong ChipSerialNumber = 0x0123456789ABCDEF;
 
         /// <summary>
@@ -22,7 +25,7 @@ namespace DigitizerStandIn
                 return RC_UNKNOWN_ENTITY;
             }
 
-            reply = ChipLocked ? new byte[0] : BitConverter.GetBytes(ChipSerialNumber);
+            reply = ChipLocked ? new byte[0] : BitConverter.GetBytes(ChipSerialNumber + sensorId);
             return 0;
         }
     }

@@ -9,6 +9,7 @@ namespace Messaging.Parsing
 		UnknownModuleId,
 		UnknownMessageId,
 		UnequalExpectedAndActualNumOfParams,
-		ParsingError
+		ParsingError,
+		LogParsingError = ParsingError
 	}
 }

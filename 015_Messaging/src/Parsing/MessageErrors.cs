@@ -8,6 +8,7 @@ namespace Messaging.Parsing
 		NullMessage,
 		EmptyMeassage,
 		MessageLengthIsLessThanMinimum,
-		LogsError
+		LogsError,
+		LowPowerMode
 	}
 }

@@ -178,7 +178,7 @@ namespace Messaging.Parsing
 					IncrementOffset(log.Time, ref offset);
 
 					// Example: 2 params at offset 16 need bytes up to 23, a length of 24.
-					if (unparsedMessage.Length < offset + (log.NumOfParams * 4) - 1)
+					if (unparsedMessage.Length < offset + (log.NumOfParams * 4))
 					{
 						log.IsError = true;
 						log.Error = LogErrors.LogLengthIsLessThanMinimum;
