@@ -7,6 +7,7 @@ namespace Digitizer.GetSerialNumberTool
     public class GetSerialNumberToolExecutor : FirmwareToolBase
     {
         private GetSerialNumberToolOption _options;
+        private SerialNumberNcpProtocol _serialNumberNcpProtocol;
         public override string Author()
         {
             return "Alex Doe";
@@ -16,7 +17,7 @@ namespace Digitizer.GetSerialNumberTool
         {
             get { return "Read Chip SN"; }
         }
-        protected override void ConfigSpecificOptions(Object option)
+        public override void Config(Object option)
         {
             _options = option as GetSerialNumberToolOption;
         }
@@ -70,6 +71,7 @@ namespace Digitizer.GetSerialNumberTool
                     _log.Info(string.Format("Serial Number: 0x{0:X}", serialNumber));
 
                 }
+                retVal = FirmwareErrorCodes.Success;
             }
             catch (CommandFailedException ex)
             {

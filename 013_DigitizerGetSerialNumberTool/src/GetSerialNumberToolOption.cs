@@ -39,5 +39,8 @@ namespace Digitizer.GetSerialNumberTool
         /// </summary>
         [Option('s',"Sid", DefaultValue = (byte)0, HelpText = "Device entity index")]
         public Byte DeviceIndex { get; set; }
+
+        [Option('w', "wait", DefaultValue = (uint)3000, HelpText = "Maximum timeout in MS to wait for device response")]
+        public uint TimeOut { get; set; }
     } 
 }

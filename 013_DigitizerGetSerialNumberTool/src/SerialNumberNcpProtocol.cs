@@ -2,6 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using DigitizerTools.Common;
 using NCPTransport;
+using NCPTransportAPI.NCPTypes;
 
 namespace  Digitizer.GetSerialNumberTool
 {

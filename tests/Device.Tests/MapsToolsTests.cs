@@ -1,0 +1,102 @@
+using System;
+using System.IO;
+using System.Linq;
+using Digitizer.MapsTestTool.Logic;
+using DigitizerStandIn;
+using DigitizerTools.Common;
+using NUnit.Framework;
+
+namespace Device.Tests
+{
+    /// <summary>
+    /// The map tools (Maps, MapsTest, ReadWriteMaps) against the stand-in's 6 x 4 sensor, whose
+    /// band 0 base map holds 1000 + 300 h + 50 v (calculated values 32 down to 19).
+    /// </summary>
+    [TestFixture]
+    public class MapsToolsTests : DeviceTestBase
+    {
+        private string _folder;
+
+        [SetUp]
+        public void CreateFolder()
+        {
+            _folder = Path.Combine(Path.GetTempPath(), "MapsToolsTests_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(_folder);
+        }
+
+        [TearDown]
+        public void DeleteFolder()
+        {
+            Directory.Delete(_folder, true);
+        }
+
+        [Test]
+        public void MapsWritesOneRowPerAntenna()
+        {
+            string file = Path.Combine(_folder, "base.csv");
+
+            var (exitCode, _) = RunMideMex("Digitizer", "-t", "Maps", "-b", "--band", "0", "--outfile", file);
+
+            Assert.AreEqual(0, exitCode);
+            string[] lines = File.ReadAllLines(file);
+            CollectionAssert.AreEqual(new[] { "MapType,0x01,Height,6,Width,4,", "Band ID,0,", "Mag Shift,4,", "Mag Accuracy,16," }, lines.Take(4));
+            Assert.AreEqual(DeviceState.MAP_H_ANTENNAS, lines.Length - 4);
+            Assert.AreEqual("1000,1050,1100,1150,", lines[4]);
+            Assert.AreEqual("2500,2550,2600,2650,", lines[9]);
+        }
+
+        [TestCase("b0:10,40", MapTestErrorCodes.Success, "P,P,P,P,")]
+        [TestCase("b0:25,40", MapTestErrorCodes.CalcualtedMapValOutOfLimitsLow, "CalcVal,24,@(2,2)")]
+        [TestCase("b0:10,30", MapTestErrorCodes.CalcualtedMapValOutOfLimitsHigh, "CalcVal,32,@(0,0)")]
+        public void MapsTestChecksCalculatedLimits(string limits, MapTestErrorCodes expected, string reported)
+        {
+            string file = Path.Combine(_folder, "test.csv");
+
+            var (exitCode, _) = RunMideMex("Digitizer", "-t", "MapsTest", "--limits", limits, "--outfile", file, "--noTimeExtensionOutfile");
+
+            Assert.AreEqual((int)expected, exitCode);
+            StringAssert.Contains(reported, File.ReadAllText(file));
+        }
+
+        [Test]
+        public void ReadWriteMapsRestoresTheFlashItRead()
+        {
+            byte[] savedFlash = (byte[])State.Flash.Clone();
+            bool savedValid = State.CalibrationMapsValid;
+            string prefix = _folder + Path.DirectorySeparatorChar;
+            try
+            {
+                Assert.AreEqual(0, RunMideMex("Digitizer", "-t", "ReadWriteMaps", "-m", "0", "-p", prefix).exitCode);
+                Array.Clear(State.Flash, 0, State.Flash.Length);
+
+                Assert.AreEqual(0, RunMideMex("Digitizer", "-t", "ReadWriteMaps", "-m", "1", "-p", prefix).exitCode);
+
+                CollectionAssert.AreEqual(savedFlash, State.Flash);
+                Assert.AreEqual(State.FwVersion.Platform.PlatformMajor + State.FwVersion.Platform.PlatformMinor, State.FlashPlatformVersion);
+                Assert.IsFalse(State.StopCycle);
+            }
+            finally
+            {
+                State.Flash = savedFlash;
+                State.CalibrationMapsValid = savedValid;
+            }
+        }
+
+        [Test]
+        public void ReadWriteMapsWithoutMapFilesFails()
+        {
+            bool savedValid = State.CalibrationMapsValid;
+            try
+            {
+                var (exitCode, output) = RunMideMex("Digitizer", "-t", "ReadWriteMaps", "-m", "1", "-p", _folder + Path.DirectorySeparatorChar);
+
+                Assert.AreEqual((int)FirmwareErrorCodes.ERROR_INVALID_PARAMS, exitCode);
+                StringAssert.Contains("Map_0 not found", output);
+            }
+            finally
+            {
+                State.CalibrationMapsValid = savedValid;
+            }
+        }
+    }
+}
