@@ -9,7 +9,6 @@ using System.Linq;
 using System.IO;
 using NCPTransportAPI;
 using MideMex.Common;
-using static NCPStateMachine.NCPStateMachineApi;
 using static NCPStateMachine.NCPStateMachineTypes;
 
 namespace Digitizer.MapsTestTool

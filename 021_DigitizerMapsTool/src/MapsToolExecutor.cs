@@ -101,7 +101,7 @@ namespace Digitizer.MapsTool
 
             if (_options.RelativeMap)
             {
-                mapsToDownload.Add(DeviceMapType.FingerEffectMap);
+                mapsToDownload.Add(DeviceMapType.Relative);
             }
 
             if (_options.CalibrationSearchMap)
@@ -131,7 +131,7 @@ namespace Digitizer.MapsTool
 
             if (_options.DiffMaps)
             {
-                mapsToDownload.Add(DeviceMapType.Diff);
+                mapsToDownload.Add(DeviceMapType.DiffMaps);
             }
 
             _log.Info("\n\rMaps download setup:");

@@ -36,13 +36,32 @@ namespace Digitizer.MapsTestTool.Logic
         H_UniformityOutOfLimits,
         V_UniformityOutOfLimits,
         ErrorReadLimitsFile,
+        eNoErr = Success,
+        ErrCode_OutOfLimitLow = CalcualtedMapValOutOfLimitsLow,
+        ErrCode_OutOfLimitHigh = CalcualtedMapValOutOfLimitsHigh,
+        Error_UniformityFail = UniformityOutOfLimits,
+        Error_SaturationFailure = SaturationTestFailed,
+    }
+
+    /// <summary>
+    /// Results of the map read steps, in the same number space as the test results they are
+    /// compared with.
+    /// </summary>
+    public enum EExitCodes : int
+    {
+        eOk = (int)MapTestErrorCodes.Success,
+        eCouldNotReadSensorConfiguration = (int)MapTestErrorCodes.SensorConfigReadFailed,
+        eCouldNotReadMap = (int)MapTestErrorCodes.MapReadFailed,
     }
     public enum TestLimitType : byte
     {
         CalcLimit = 0,
         H_UniformityLimit,
         V_UniformityLimit,
-        SaturationLimit
+        SaturationLimit,
+        HorizontalUniformity = H_UniformityLimit,
+        VerticalUniformity = V_UniformityLimit,
+        Saturation = SaturationLimit
     }
     /// <summary>
     /// Only On takes part in the one-byte checks; TestMapShort also tests and dumps Ignore regions,

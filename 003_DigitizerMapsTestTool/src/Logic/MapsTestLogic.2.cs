@@ -420,7 +420,7 @@ namespace Digitizer.MapsTestTool.Logic
                 regionConfiguration.AntennasRegions = new NCPTransportAPI.NCPTypes.SensorRegion[4];
 
                 regionConfiguration.AntennasRegions[0] = new();
-                regionConfiguration.RegionActiveMode[0] = (byte)MapsTool.EnumRegionMode.RegionActive;
+                regionConfiguration.RegionActiveMode[0] = (byte)RegionActiveMode.On;
                 regionConfiguration.AntennasRegions[0].FirstHAnt = 0;
                 regionConfiguration.AntennasRegions[0].FirstVAnt = 0;
                 // For example, 40 horizontal antennas give LastHAnt 39. A zero count wraps to
@@ -438,7 +438,7 @@ namespace Digitizer.MapsTestTool.Logic
                     // Only marks regions active; modes the device reported for other regions are
                     // kept as they are.
                     if (regionConfiguration.AntennasRegions[i].FirstHAnt != 255) {
-                        regionConfiguration.RegionActiveMode[i] = (byte)MapsTool.EnumRegionMode.RegionActive;
+                        regionConfiguration.RegionActiveMode[i] = (byte)RegionActiveMode.On;
                         _log.Info($"region: {i} Horizontal:{regionConfiguration.AntennasRegions[i].FirstHAnt}-{regionConfiguration.AntennasRegions[i].LastHAnt}  Vertical:{regionConfiguration.AntennasRegions[i].FirstVAnt}-{regionConfiguration.AntennasRegions[i].LastVAnt}");
                     }
                 }

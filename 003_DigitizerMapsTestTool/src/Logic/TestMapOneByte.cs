@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Text;
-using Digitizer.DigitizerTools.Common.ErrorInfo;
 using NCPTransport;
 using NCPTransportAPI;
 using NCPTransportAPI.NCPTypes;

@@ -4,7 +4,6 @@ using System.Text;
 using NCPTransport;
 using NCPTransportAPI;
 using NCPTransportAPI.NCPTypes;
-using MideMex.Common.Debugging;
 
 namespace Digitizer.MapsTestTool.Logic
 {
@@ -49,9 +48,9 @@ namespace Digitizer.MapsTestTool.Logic
         private uint _calibShift;
         private const int SMALL_ANT_BUFFER_LENGTH = 232;
 
-        public TestMapShort(TestMapType type, int height, int width, byte? bandId, string outFileName) : base(type, height, width,outFileName)
+        public TestMapShort(TestMapType type, int height, int width, byte? band, string outFileName) : base(type, height, width,outFileName)
         {
-            _bandId = bandId;
+            _bandId = band;
             _calibAccuracy = 0x0;
             _calibShift = 0x0;
             mData = new ushort[height][];

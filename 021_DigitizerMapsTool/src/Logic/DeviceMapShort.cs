@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Text;
-using Digitizer.MapsTool.Common;
 using NCPTransport;
 using NCPTransportAPI;
 using TelmetryInfra;
@@ -239,8 +238,8 @@ namespace Digitizer.MapsTool.Logic
         }
 
         /// <summary>
-        /// Each row's label line ends with "Ram" or "Flash" and its values follow without a line
-        /// break until the next row label.
+        /// Each row starts with its "Ram" or "Flash" label, then its values; a blank line follows
+        /// each of the two maps.
         /// </summary>
         private void DumpRamAndFlashMaps(ref StringBuilder sbMaps, bool logHeadLine)
         {
@@ -250,12 +249,14 @@ namespace Digitizer.MapsTool.Logic
                 {
                     sbMaps.AppendFormat($@"H{row},");
                 }
-                sbMaps.AppendLine("Ram");
+                sbMaps.Append("Ram,");
 
                 for (int column = 0; column < Width; column++)
                 {
                     sbMaps.AppendFormat($@"{mDataRam[row][column]},");
                 }
+
+                sbMaps.AppendLine(string.Empty);
             }
 
             sbMaps.AppendLine(string.Empty);
@@ -266,7 +267,7 @@ namespace Digitizer.MapsTool.Logic
                 {
                     sbMaps.AppendFormat($@"H{row},");
                 }
-                sbMaps.AppendLine("Flash");
+                sbMaps.Append("Flash,");
                 for (int column = 0; column < Width; column++)
                 {
                     // Fills the difference used later by DumpCalculatedMap; written here because
@@ -274,6 +275,8 @@ namespace Digitizer.MapsTool.Logic
                     mCalcDataDiff[row][column] = CalculatedDiffValue(mDataRam[row][column], mDataFlash[row][column]);
                     sbMaps.AppendFormat($@"{mDataFlash[row][column]},");
                 }
+
+                sbMaps.AppendLine(string.Empty);
             }
 
             sbMaps.AppendLine(string.Empty);

@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.Linq;
 using NCPTransport;
 using NCPTransportAPI;
+using NCPTypes = NCPTransportAPI.NCPTypes;
 using NLog;
 using TelmetryInfra;
 
