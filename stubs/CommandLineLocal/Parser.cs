@@ -16,12 +16,18 @@ namespace CommandLineLocal
 
         /// <summary>
         /// Sets each option given in args, and each one not given to its DefaultValue.
-        /// Returns false, keeping the errors for HelpText, when an argument does not fit.
+        /// Returns false, keeping the errors for HelpText, when an argument does not fit; returns
+        /// false with no errors when --help (the HelpOption's name) asks for the usage.
         /// </summary>
         public bool ParseArguments(string[] args, object options)
         {
             var errors = new List<string>();
             _errors.AddOrUpdate(options, errors);
+            if (args.Contains("--help"))
+            {
+                return false;
+            }
+
             var given = new HashSet<PropertyInfo>();
             var properties = GetOptions(options.GetType());
 

@@ -58,6 +58,22 @@ namespace Device.Tests
             StringAssert.Contains(reported, File.ReadAllText(file));
         }
 
+        /// <summary>
+        /// With no --limits there are no calculated limits, and every region stays on.
+        /// </summary>
+        [TestCase("--sa", "b0", MapTestErrorCodes.Success)]
+        [TestCase("--sa", "f", MapTestErrorCodes.Success)]
+        [TestCase("--hu", "b0:0.5,0.01,0.5,0.5,0.5", MapTestErrorCodes.UniformityOutOfLimits)]
+        public void MapsTestRunsWithoutCalculatedLimits(string option, string value, MapTestErrorCodes expected)
+        {
+            // The limits of an earlier run stay in MapsTestLogic's static data; a new process has none.
+            MapsTestLogic.MapsTestData = new TestData();
+
+            var (exitCode, _) = RunMideMex("Digitizer", "-t", "MapsTest", option, value, "--outfile", Path.Combine(_folder, "test.csv"));
+
+            Assert.AreEqual((int)expected, exitCode);
+        }
+
         [Test]
         public void ReadWriteMapsRestoresTheFlashItRead()
         {

@@ -111,8 +111,7 @@ namespace Digitizer.MapsTestTool.Logic
             // if missing limit for region, assume region off and silence invlide region warning BUG#1196966 
             for (int activeRegionIndex = 0; activeRegionIndex < activeRegions.RegionActiveMode.Length; activeRegionIndex++)
             {
-                // Throws if ClLimitsTest is null, even though a null check follows further down.
-                if (testData.ClLimitsTest.Input[activeRegionIndex] == null)
+                if (testData.ClLimitsTest != null && testData.ClLimitsTest.Input[activeRegionIndex] == null)
                 {
                     // This writes to the caller's configuration, so the region also stays off for
                     // any later use of the same TestData.

@@ -398,7 +398,7 @@ namespace Digitizer.MapsTestTool.Logic
             // if missing limit for region, assume region off and silence invlide region warning BUG#1196966 
             for (int activeRegionIndex = 0; activeRegionIndex < _activeRegions.RegionActiveMode.Length; activeRegionIndex++)
             {
-                if (testData.ClLimitsTest.Input[activeRegionIndex] == null)
+                if (testData.ClLimitsTest != null && testData.ClLimitsTest.Input[activeRegionIndex] == null)
                 {
                     _activeRegions.RegionActiveMode[activeRegionIndex] = 0;
                 }
