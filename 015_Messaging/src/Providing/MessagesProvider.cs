@@ -1,3 +1,7 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Messaging.Parsing;
 using NCPTransport;
 using NCPTransportAPI.NCPTypes;
 
@@ -6,9 +10,10 @@ namespace Messaging.Providing
 	/// <summary>
 	/// One unsolicited stream of the Log group. Start registers the stream's code with the transport,
 	/// hands its messages to the callback and asks the device (sensor deviceIndex) to send it; Stop
-	/// asks the device to stop and undoes both.
+	/// asks the device to stop and undoes both. The audit-log stream is its own severities filter
+	/// and the telemetry stream its own activity configurator; each is null on the other stream.
 	/// </summary>
-	internal class MessagesProvider : IMessagesProvider
+	internal class MessagesProvider : IMessagesProvider, ISeveritiesFilter, IActivityConfigurator
 	{
 		private const uint TIMEOUT_MS = 1000;
 		private const byte DISABLE = 0;
@@ -28,11 +33,8 @@ namespace Messaging.Providing
 			_deviceIndex = deviceIndex;
 		}
 
-		/// <summary>
-		/// Severities and telemetry activity are not set through this provider: both are null.
-		/// </summary>
-		public ISeveritiesFilter Filter => null;
-		public IActivityConfigurator ActivityConfigurator => null;
+		public ISeveritiesFilter Filter => _code == (byte)LogCodes.Auditlog ? this : null;
+		public IActivityConfigurator ActivityConfigurator => _code == (byte)LogCodes.Telemetry ? this : null;
 
 		public bool Start()
 		{
@@ -78,6 +80,45 @@ namespace Messaging.Providing
 		private bool SetDeviceSending(byte state)
 		{
 			return _device.WriteMessage(MessageGroup.Log, _code, new[] { state }, true, out _, TIMEOUT_MS, _deviceIndex);
+		}
+
+		/// <summary>
+		/// Payload: a (module id, severity) byte pair per entry.
+		/// </summary>
+		public bool SetSeverities(IEnumerable<SetSeveritiesParams> severities)
+		{
+			var payload = severities.SelectMany(entry => new[] { entry.ModuleId, (byte)entry.Severity }).ToArray();
+			return _device.WriteMessage(MessageGroup.Log, (byte)AuditLogCodes.SetSeverityLevelPerModule, payload, true, out _, TIMEOUT_MS, _deviceIndex);
+		}
+
+		/// <summary>
+		/// The reply holds a (module id, severity) byte pair per module; severities is null when
+		/// the device does not answer.
+		/// </summary>
+		public bool GetSeverities(out List<GetSeveritiesParams> severities)
+		{
+			severities = null;
+			if (!_device.WriteMessage(MessageGroup.Log, (byte)AuditLogCodes.GetSeverityLevelPerModule, new byte[0], true, out byte[] reply, TIMEOUT_MS, _deviceIndex))
+			{
+				return false;
+			}
+
+			severities = new List<GetSeveritiesParams>();
+			for (int i = 0; i + 1 < reply.Length; i += 2)
+			{
+				severities.Add(new GetSeveritiesParams { ModuleId = reply[i], Severity = (LogsSeverity)reply[i + 1] });
+			}
+
+			return true;
+		}
+
+		/// <summary>
+		/// Payload: activity (u8), sending (u8), sending timeout (u32, little-endian).
+		/// </summary>
+		public bool Configure(byte telemetryActivity, byte telemetrySending, uint telemetrySendingTimeout)
+		{
+			var payload = new[] { telemetryActivity, telemetrySending }.Concat(BitConverter.GetBytes(telemetrySendingTimeout)).ToArray();
+			return _device.WriteMessage(MessageGroup.Log, (byte)TelemetryCodes.SetTelemetryActivity, payload, true, out _, TIMEOUT_MS, _deviceIndex);
 		}
 	}
 }

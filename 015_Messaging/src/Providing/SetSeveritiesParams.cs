@@ -1,3 +1,5 @@
+using Messaging.Parsing;
+
 namespace Messaging.Providing
 {
 	/// <summary>
@@ -5,5 +7,7 @@ namespace Messaging.Providing
 	/// </summary>
 	public class SetSeveritiesParams
 	{
+		public byte ModuleId { get; set; }
+		public LogsSeverity Severity { get; set; }
 	}
 }
