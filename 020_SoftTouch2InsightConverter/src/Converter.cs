@@ -117,7 +117,7 @@ namespace SoftTouch2InsightConverter
 
 
 
-            CSVWriter.WriteLine($"Offset,Intel Data Type,Intel Data len,Frame index,Num of UFrames,UFrame index,Uframe Type,UFrame Len,");
+            CSVWriter.WriteLine($"ID,Offset,Intel Data Type,Intel Data len,Frame index,Num of UFrames,UFrame index,Uframe Type,UFrame Len,Sections");
 
             IntelHeader IntelH = new IntelHeader();
             FrameHeader Frame = new FrameHeader();

@@ -1,6 +1,7 @@
 // Stands in for the digitizer's maps: the sensor and region configuration, the operating band and
-// map shift, the RAM, one-byte and search maps, and the flash area with its maps table (the
-// calibration maps of every band) that the map tools read and the backup tool rewrites.
+// map shift, the RAM maps (track, OTFC relative delta, active pen calibration), the one-byte and
+// search maps, and the flash area with its maps table (the calibration maps of every band) that
+// the map tools read and the backup tool rewrites.
 using System;
 using NCPTransportAPI.NCPMessages;
 using NCPTransportAPI.NCPTypes;
@@ -33,6 +34,10 @@ namespace DigitizerStandIn
         private const byte FLASH_TRACK_MAP = 0x01;
 
         private const byte RAM_TRACK_MAP = 0x10;
+
+        private const byte RAM_OTFC_RELATIVE_DELTA_MAP = 0x50;
+
+        private const byte RAM_ACTIVE_PEN_CALIBRATION_MAP = 0x51;
 
         private const byte FLASH_PEN_CALIBRATION_MAP = 0x60;
 
@@ -173,15 +178,33 @@ namespace DigitizerStandIn
         }
 
         /// <summary>
-        /// Request: map type, ushort antenna. Reply: the antenna's ushort row; the RAM track map is
-        /// the calibration map of the band in use.
+        /// Request: map type, ushort antenna. Reply: the antenna's ushort row; the RAM track and
+        /// active pen calibration maps are the flash maps of the band in use, the OTFC relative
+        /// delta map is 100 + 10 h + v.
         /// </summary>
         [NcpCommand(MessageGroup.Analysis, (byte)AnalysisToolCodes.eCNM_ANALYSIS_GET_ANTENNA_JUNCTION_USHORT_ANT_INDEX)]
         private uint GetRamMapRow(byte sensorId, byte[] payload, out byte[] reply)
         {
-            reply = payload.Length < 3 || payload[0] != RAM_TRACK_MAP
-                ? null
-                : CalibrationRow(FLASH_TRACK_MAP, BitConverter.ToUInt16(payload, 1), OperatingBand);
+            reply = null;
+            int antenna = payload.Length < 3 ? MAP_H_ANTENNAS : BitConverter.ToUInt16(payload, 1);
+            switch (payload.Length < 3 ? 0 : payload[0])
+            {
+                case RAM_TRACK_MAP:
+                    reply = CalibrationRow(FLASH_TRACK_MAP, antenna, OperatingBand);
+                    break;
+                case RAM_ACTIVE_PEN_CALIBRATION_MAP:
+                    reply = CalibrationRow(FLASH_PEN_CALIBRATION_MAP, antenna, OperatingBand);
+                    break;
+                case RAM_OTFC_RELATIVE_DELTA_MAP when antenna < MAP_H_ANTENNAS:
+                    reply = new byte[MAP_V_ANTENNAS * 2];
+                    for (int v = 0; v < MAP_V_ANTENNAS; v++)
+                    {
+                        BitConverter.GetBytes((ushort)(100 + 10 * antenna + v)).CopyTo(reply, v * 2);
+                    }
+
+                    break;
+            }
+
             return reply == null ? RC_INVALID_MAP_REQUEST : 0;
         }
 

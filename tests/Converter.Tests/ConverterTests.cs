@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using NUnit.Framework;
 using SoftTouch2InsightConverter;
 
@@ -43,6 +44,19 @@ namespace Converter.Tests
             Assert.AreEqual(3, rows.Length);
             Assert.AreEqual("0,0x00000000,0x10,0x00000034,0,1,0,0x1,24,(Header)(Topology)", rows[1]);
             Assert.AreEqual("0,0x00000074,0x10,0x00000034,1,1,0,0x1,24,(Header)(Topology)", rows[2]);
+        }
+
+        [Test]
+        public void ConvertToInsight_Range_WritesAHeaderThatFitsTheRows()
+        {
+            string csv = Path.Combine(_outDir, "range.csv");
+
+            Assert.IsTrue(new SoftTouch2InsightConverter.Converter().ConvertToInsight(_recording, Path.Combine(_outDir, "range.bin"), csv, progress => { }, 0, 2));
+
+            string[] rows = File.ReadAllLines(csv);
+            Assert.AreEqual("ID,Offset,Intel Data Type,Intel Data len,Frame index,Num of UFrames,UFrame index,Uframe Type,UFrame Len,Sections", rows[0]);
+            Assert.Greater(rows.Length, 1);
+            Assert.IsTrue(rows.All(row => row.Split(',').Length == 10), string.Join("\n", rows));
         }
 
         [Test]

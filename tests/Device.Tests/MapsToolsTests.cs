@@ -30,24 +30,26 @@ namespace Device.Tests
             Directory.Delete(_folder, true);
         }
 
-        [Test]
-        public void MapsWritesOneRowPerAntenna()
+        [TestCase("-b", "0x01", "1000,1050,1100,1150,", "2500,2550,2600,2650,")]
+        [TestCase("-j", "0x51", "2000,2050,2100,2150,", "3500,3550,3600,3650,")]
+        public void MapsWritesOneRowPerAntenna(string map, string mapType, string firstRow, string lastRow)
         {
             string file = Path.Combine(_folder, "base.csv");
 
-            var (exitCode, _) = RunMideMex("Digitizer", "-t", "Maps", "-b", "--band", "0", "--outfile", file);
+            var (exitCode, _) = RunMideMex("Digitizer", "-t", "Maps", map, "--band", "0", "--outfile", file);
 
             Assert.AreEqual(0, exitCode);
             string[] lines = File.ReadAllLines(file);
-            CollectionAssert.AreEqual(new[] { "MapType,0x01,Height,6,Width,4,", "Band ID,0,", "Mag Shift,4,", "Mag Accuracy,16," }, lines.Take(4));
+            CollectionAssert.AreEqual(new[] { $"MapType,{mapType},Height,6,Width,4,", "Band ID,0,", "Mag Shift,4,", "Mag Accuracy,16," }, lines.Take(4));
             Assert.AreEqual(DeviceState.MAP_H_ANTENNAS, lines.Length - 4);
-            Assert.AreEqual("1000,1050,1100,1150,", lines[4]);
-            Assert.AreEqual("2500,2550,2600,2650,", lines[9]);
+            Assert.AreEqual(firstRow, lines[4]);
+            Assert.AreEqual(lastRow, lines[9]);
         }
 
         [TestCase("b0:10,40", MapTestErrorCodes.Success, "P,P,P,P,")]
         [TestCase("b0:25,40", MapTestErrorCodes.CalcualtedMapValOutOfLimitsLow, "CalcVal,24,@(2,2)")]
         [TestCase("b0:10,30", MapTestErrorCodes.CalcualtedMapValOutOfLimitsHigh, "CalcVal,32,@(0,0)")]
+        [TestCase("k0:25,40", MapTestErrorCodes.CalcualtedMapValOutOfLimitsLow, "CalcVal,22,@(0,0)")]
         public void MapsTestChecksCalculatedLimits(string limits, MapTestErrorCodes expected, string reported)
         {
             string file = Path.Combine(_folder, "test.csv");
@@ -59,19 +61,26 @@ namespace Device.Tests
         }
 
         /// <summary>
-        /// With no --limits there are no calculated limits, and every region stays on.
+        /// With no --limits there are no calculated limits, and every region stays on. The
+        /// finger effect map (10 h + v) has row sums 6, 46, ... 206.
         /// </summary>
-        [TestCase("--sa", "b0", MapTestErrorCodes.Success)]
-        [TestCase("--sa", "f", MapTestErrorCodes.Success)]
-        [TestCase("--hu", "b0:0.5,0.01,0.5,0.5,0.5", MapTestErrorCodes.UniformityOutOfLimits)]
-        public void MapsTestRunsWithoutCalculatedLimits(string option, string value, MapTestErrorCodes expected)
+        [TestCase("--sa b0", MapTestErrorCodes.Success, "No saturation issues identified")]
+        [TestCase("--sa f", MapTestErrorCodes.Success, "Test Summary")]
+        [TestCase("--hu b0:0.5,0.01,0.5,0.5,0.5", MapTestErrorCodes.UniformityOutOfLimits, "Uniformity Failed at index-1")]
+        [TestCase("--hu f:0.5,0.5,0.5,0.5,0.5", MapTestErrorCodes.UniformityOutOfLimits, "Uniformity Failed at index-0")]
+        [TestCase("--hu f:7,1,0.5,0.5,0.5", MapTestErrorCodes.Success, "No uniformity issues identified")]
+        [TestCase("--vu b0:0.001,0.001,0.001 --ilx", MapTestErrorCodes.UniformityOutOfLimits, "Uniformity Failed at index-2 limit=0.001, calculated=0.014, sum[2->3]=149, sum[3->4]=147")]
+        public void MapsTestRunsWithoutCalculatedLimits(string options, MapTestErrorCodes expected, string reported)
         {
             // The limits of an earlier run stay in MapsTestLogic's static data; a new process has none.
             MapsTestLogic.MapsTestData = new TestData();
+            string file = Path.Combine(_folder, "test.csv");
 
-            var (exitCode, _) = RunMideMex("Digitizer", "-t", "MapsTest", option, value, "--outfile", Path.Combine(_folder, "test.csv"));
+            var (exitCode, _) = RunMideMex(new[] { "Digitizer", "-t", "MapsTest" }.Concat(options.Split(' ')).Concat(new[] { "--outfile", file, "--noTimeExtensionOutfile" }).ToArray());
 
             Assert.AreEqual((int)expected, exitCode);
+            StringAssert.Contains(reported, File.ReadAllText(file));
+            StringAssert.DoesNotContain("System.Text", File.ReadAllText(file));
         }
 
         [Test]

@@ -116,7 +116,7 @@ namespace Digitizer.MapsTestTool.Logic
                             // With the labels reversed, the failing pair is renumbered from the
                             // other end; this happens after limit, cVal, s0 and s1 are read, so
                             // those values still come from the unreversed index.
-                            failIdx = ut.Output[i].CalcVector.Length - ut.Output[i].FailedIndex;
+                            failIdx = ut.Output[i].CalcVector.Length - 1 - ut.Output[i].FailedIndex;
                         }
                         sbResult.AppendFormat($"Uniformity Failed at index-{failIdx} limit={limit}, calculated={cVal:0.000}, " + $"sum[{failIdx}->{failIdx + 1}]={s0}, " + $"sum[{failIdx + 1}->{failIdx + 2}]={s1}");
                     }
@@ -460,7 +460,7 @@ namespace Digitizer.MapsTestTool.Logic
             _sbSummaryTestResult.AppendLine("");
             _sbSummaryTestResult.AppendFormat($"Selected Map =0x{(int)map.MapType:X2}, ");
             int band = -1;
-            if (map.MapType == TestMapType.AnalysisBaseLineMap)
+            if (map.MapType == TestMapType.AnalysisBaseLineMap || map.MapType == TestMapType.AnalysisFlashPenCalibration)
             {
                 band = ((TestMapShort)map).BandId.Value;
                 // The band is printed in decimal after a "0x" prefix.

@@ -77,8 +77,7 @@ namespace Digitizer.MapsTestTool.Logic
                     }
                     fileStream.WriteLine(string.Empty);
                     fileStream.WriteLine(mMapsFailureReason);
-                    // Writes the array object itself, not the text of each builder in it.
-                    fileStream.WriteLine(reportLog);
+                    fileStream.WriteLine(string.Concat<StringBuilder>(reportLog));
                 }
             }
             return true;
@@ -97,8 +96,6 @@ namespace Digitizer.MapsTestTool.Logic
         {
             int res = (int) MapTestErrorCodes.Success;
 
-            // Nothing in this class adds to these sums, so the uniformity checks below see only
-            // zeros.
             double[] columnHSums = new double[Height];
             double[] columnVSums = new double[Width];
             StringBuilder report = new StringBuilder();
@@ -162,6 +159,10 @@ namespace Digitizer.MapsTestTool.Logic
                             // change the region results.
                             testData.SatTest.Output.Val = (double) MapTestErrorCodes.UnSupportedTest;
                         }
+
+                        // sum
+                        columnHSums[v] += val;
+                        columnVSums[h] += val;
                     }
                 }
             }
@@ -178,6 +179,7 @@ namespace Digitizer.MapsTestTool.Logic
                 double[] hActive = columnHSums.Skip(firstHAnt).Take(lastHAnt - firstHAnt + 1).ToArray();
                 if (testData.HuLimitsTest != null)
                 {
+                    testData.HuLimitsTest.Output[i] = new UniformityTestOutput(hActive.Length);
                     res = HUniformityCheck(hActive, testData.HuLimitsTest.InputLimit, ref testData.HuLimitsTest.Output[i]);
                     testData.HuLimitsTest.Output[i].CalcSums = hActive;
                     // Uniformity codes are added only when limits and saturation left the region
@@ -189,6 +191,7 @@ namespace Digitizer.MapsTestTool.Logic
                 double[] vActive = columnVSums.Skip(firstVAnt).Take(lastVAnt - firstVAnt + 1).ToArray();
                 if (testData.VuLimitsTest != null)
                 {
+                    testData.VuLimitsTest.Output[i] = new UniformityTestOutput(vActive.Length);
                     res = VUniformityCheck(vActive, testData.VuLimitsTest.InputLimit, ref testData.VuLimitsTest.Output[i]);
                     testData.VuLimitsTest.Output[i].CalcSums = vActive;
                     regionsResults[i] = regionsResults[i] == 0 ? res : regionsResults[i];

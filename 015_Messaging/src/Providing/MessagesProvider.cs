@@ -3,13 +3,14 @@ using System.Collections.Generic;
 using System.Linq;
 using Messaging.Parsing;
 using NCPTransport;
+using NCPTransportAPI;
 using NCPTransportAPI.NCPTypes;
 
 namespace Messaging.Providing
 {
 	/// <summary>
 	/// One unsolicited stream of the Log group. Start registers the stream's code with the transport,
-	/// hands its messages to the callback and asks the device (sensor deviceIndex) to send it; Stop
+	/// hands its own messages to the callback and asks the device (sensor deviceIndex) to send it; Stop
 	/// asks the device to stop and undoes both. The audit-log stream is its own severities filter
 	/// and the telemetry stream its own activity configurator; each is null on the other stream.
 	/// </summary>
@@ -43,7 +44,7 @@ namespace Messaging.Providing
 				return false;
 			}
 
-			_device.OnUnsolicitedMessage += _callback;
+			_device.OnUnsolicitedMessage += HandOn;
 			_started = true;
 			if (SetDeviceSending(ENABLE))
 			{
@@ -65,11 +66,22 @@ namespace Messaging.Providing
 			}
 
 			var stopped = SetDeviceSending(DISABLE);
-			_device.OnUnsolicitedMessage -= _callback;
+			_device.OnUnsolicitedMessage -= HandOn;
 			_device.ConfigUnsolicited(false, MessageGroup.Log, _code);
 			_started = false;
 
 			return stopped;
+		}
+
+		/// <summary>
+		/// The transport raises every registered stream; only this stream's messages go on.
+		/// </summary>
+		private void HandOn(DeviceMessage message)
+		{
+			if (message.Group == (byte)MessageGroup.Log && message.Code == _code)
+			{
+				_callback(message);
+			}
 		}
 
 		public void Dispose()
