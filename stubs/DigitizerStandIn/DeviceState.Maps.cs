@@ -186,8 +186,13 @@ namespace DigitizerStandIn
         private uint GetRamMapRow(byte sensorId, byte[] payload, out byte[] reply)
         {
             reply = null;
-            int antenna = payload.Length < 3 ? MAP_H_ANTENNAS : BitConverter.ToUInt16(payload, 1);
-            switch (payload.Length < 3 ? 0 : payload[0])
+            if (payload.Length < 3)
+            {
+                return RC_INVALID_MAP_REQUEST;
+            }
+
+            int antenna = BitConverter.ToUInt16(payload, 1);
+            switch (payload[0])
             {
                 case RAM_TRACK_MAP:
                     reply = CalibrationRow(FLASH_TRACK_MAP, antenna, OperatingBand);

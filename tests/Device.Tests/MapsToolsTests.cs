@@ -79,8 +79,9 @@ namespace Device.Tests
             var (exitCode, _) = RunMideMex(new[] { "Digitizer", "-t", "MapsTest" }.Concat(options.Split(' ')).Concat(new[] { "--outfile", file, "--noTimeExtensionOutfile" }).ToArray());
 
             Assert.AreEqual((int)expected, exitCode);
-            StringAssert.Contains(reported, File.ReadAllText(file));
-            StringAssert.DoesNotContain("System.Text", File.ReadAllText(file));
+            string report = File.ReadAllText(file);
+            StringAssert.Contains(reported, report);
+            StringAssert.DoesNotContain("System.Text", report);
         }
 
         [Test]
