@@ -122,7 +122,7 @@ namespace Digitizer.MapsTestTool.Logic
                         return i;
                     }
                     // consider ROI 'W' shape (only h-start and h-end is limited)
-                    else if (antH < 0 && antV >= antennasROI.AntennasRegions[i].LastHAnt && antV <= antennasROI.AntennasRegions[i].LastVAnt)
+                    else if (antH < 0 && antV >= antennasROI.AntennasRegions[i].FirstVAnt && antV <= antennasROI.AntennasRegions[i].LastVAnt)
                     {
                         return i;
                     }
@@ -156,7 +156,7 @@ namespace Digitizer.MapsTestTool.Logic
             }
 
             // consider ROI 'W' shape (only h-start and h-end is limited)
-            else if (antH < 0 && antV >= antennasROI.AntennasRegions[regionNumber].LastHAnt && antV <= antennasROI.AntennasRegions[regionNumber].LastVAnt)
+            else if (antH < 0 && antV >= antennasROI.AntennasRegions[regionNumber].FirstVAnt && antV <= antennasROI.AntennasRegions[regionNumber].LastVAnt)
             {
                 return true;
             }
