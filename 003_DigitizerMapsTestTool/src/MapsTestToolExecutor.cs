@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.IO;
+using System.Globalization;
 using NCPTransportAPI;
 using MideMex.Common;
 using static NCPStateMachine.NCPStateMachineTypes;
@@ -253,10 +254,9 @@ namespace Digitizer.MapsTestTool
                     break;
                 }
 
-                // Parsing uses the current culture, so a locale with a comma decimal separator
-                // would misread "0.12"; bad numbers throw FormatException, which is not caught
-                // here.
-                var doubleLimits = Array.ConvertAll(splittedStr3, double.Parse);
+                // Parsing uses the invariant culture, so "0.12" reads the same in every locale;
+                // bad numbers throw FormatException, which is not caught here.
+                var doubleLimits = Array.ConvertAll(splittedStr3, s => double.Parse(s, CultureInfo.InvariantCulture));
 
                 try
                 {
@@ -354,9 +354,8 @@ namespace Digitizer.MapsTestTool
 
                 ret += mapTypeStr + restOfArr + " ";
             }
-            // With no matching lines this returns one empty string rather than null, so
-            // ProcessLimits then fails with INPUT_ERROR.
-            return ret.TrimEnd().Split(' ');
+            // With no matching lines this returns null, so the stage is skipped.
+            return ret.Length == 0 ? null : ret.TrimEnd().Split(' ');
         }
 
         /// <summary>
@@ -368,6 +367,7 @@ namespace Digitizer.MapsTestTool
         {
             List<string> result = csv.FindAll(item => item.Contains("r:"));
             string ret = string.Empty;
+            string lastRegion = null;
             foreach (string str in result)
             {
                 var arr = str.Replace("\r", "").Split(',');
@@ -376,10 +376,10 @@ namespace Digitizer.MapsTestTool
                 string minStr = arr[2];
                 string maxStr = arr[3];
 
-                // The region token is emitted only the first time it appears, but this substring
-                // check also matches "r:1" inside "r:10".
-                if (!ret.Contains(regionStr))
+                // The region token is emitted whenever it differs from the previous row's region.
+                if (regionStr != lastRegion)
                 {
+                    lastRegion = regionStr;
                     ret += regionStr + " " + mapTypeStr + minStr + "," + maxStr + " ";
                 }
                 else
@@ -388,14 +388,14 @@ namespace Digitizer.MapsTestTool
                 }
 
             }
-            return ret.TrimEnd().Split(' ');
+            return ret.Length == 0 ? null : ret.TrimEnd().Split(' ');
         }
 
         private static string ParseSatMap(ref List<string> csv)
         {
-            // Throws NullReferenceException when the file has no "Saturation" line, because Find
-            // returns null.
-            return csv.Find(item => item.Contains("Saturation")).Replace("Saturation Maps Types:,", "").Replace("\r", "");
+            // Returns null when the file has no "Saturation" line, so the saturation stage is
+            // skipped.
+            return csv.Find(item => item.Contains("Saturation"))?.Replace("Saturation Maps Types:,", "").Replace("\r", "");
         }
 
         private static int ReadInputFile(string inputFileName, ref List<string> csv)

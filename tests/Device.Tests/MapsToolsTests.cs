@@ -85,6 +85,21 @@ namespace Device.Tests
         }
 
         [Test]
+        public void MapsTestRunsTheStagesALimitsFileGives()
+        {
+            MapsTestLogic.MapsTestData = new TestData();
+            string limits = Path.Combine(_folder, "limits.csv");
+            string file = Path.Combine(_folder, "test.csv");
+            // Calculated limits only: no Saturation, hu or vu lines.
+            File.WriteAllText(limits, "r:0,b0:,25,40\n");
+
+            var (exitCode, _) = RunMideMex("Digitizer", "-t", "MapsTest", "--limitFile", limits, "--outfile", file, "--noTimeExtensionOutfile");
+
+            Assert.AreEqual((int)MapTestErrorCodes.CalcualtedMapValOutOfLimitsLow, exitCode);
+            StringAssert.Contains("CalcVal,24,@(2,2)", File.ReadAllText(file));
+        }
+
+        [Test]
         public void ReadWriteMapsRestoresTheFlashItRead()
         {
             byte[] savedFlash = (byte[])State.Flash.Clone();
