@@ -49,16 +49,17 @@ namespace MessagesManagement.Wrappers.BaseClasses
             {
 				// Flattens module, message and parameter keys into one event per parameter,
 				// skipping parameters whose accumulated change is zero.
-				return _dataDiff.Keys.SelectMany(moduleId => _dataDiff[moduleId].Keys, (moduleId,messageId) => new { moduleId, messageId }).
-					SelectMany(@as => _dataDiff[@as.moduleId][@as.messageId].Keys, (@as, parameterId) => new { @as, parameterId }).
-					Where(@as => _dataDiff[@as.@as.moduleId][@as.@as.messageId][@as.parameterId].Item1 != 0).
+				var dataDiff = _dataDiff;
+				return dataDiff.Keys.SelectMany(moduleId => dataDiff[moduleId].Keys, (moduleId,messageId) => new { moduleId, messageId }).
+					SelectMany(@as => dataDiff[@as.moduleId][@as.messageId].Keys, (@as, parameterId) => new { @as, parameterId }).
+					Where(@as => dataDiff[@as.@as.moduleId][@as.@as.messageId][@as.parameterId].Item1 != 0).
 					Select(@as => new TouchAndPenEventDataContainer()
                     {
-						MessageArrivalTime = _dataDiff[@as.@as.moduleId][@as.@as.messageId][@as.parameterId].Item2,
+						MessageArrivalTime = dataDiff[@as.@as.moduleId][@as.@as.messageId][@as.parameterId].Item2,
 						ModuleId = @as.@as.moduleId,
 						MessageId = @as.@as.messageId,
 						ParameterId = @as.parameterId,
-						Value = _dataDiff[@as.@as.moduleId][@as.@as.messageId][@as.parameterId].Item1,
+						Value = dataDiff[@as.@as.moduleId][@as.@as.messageId][@as.parameterId].Item1,
 						Status = (byte)TouchAndPenMessageStatus.Success
 					});
 			}
