@@ -115,14 +115,17 @@ namespace LFF_DataProvider
 
         public void Stop()
         {
-            if (Dumping)
+            if (_fileWriter != null)
             {
                 // The provider is stopped before the file is closed. A block already waiting on
                 // the lock then sees Dumping false and is skipped.
-                _dataProvider.Stop();
+                if (Connected)
+                {
+                    _dataProvider.Stop();
+                }
                 lock (mSyncObj)
                 {
-                    if (Dumping && _fileWriter != null)
+                    if (_fileWriter != null)
                     {
                         _fileWriter.Close();
                         _fileWriter.Dispose();
