@@ -147,13 +147,17 @@ namespace Messaging.Parsing
 				{
 					var log = new Log();
 
-					// On a short log the loop stops; logs parsed before it are kept.
+					// A short log is added as an error log, the message is flagged and the loop stops;
+					// logs parsed before it are kept.
 					if (unparsedMessage.Length < offset + 8)
 					{
 						log.IsError = true;
 						log.Error = LogErrors.LogLengthIsLessThanMinimum;
 						log.Text = offset < unparsedMessage.Length ? "Log data: " + BitConverter.ToString(unparsedMessage, offset) :
 							"Log data: " + BitConverter.ToString(unparsedMessage, unparsedMessage.Length - 1);
+						logs.Add(log);
+						message.IsError = true;
+						message.Error = MessageErrors.LogsError;
 
 						break;
 					}
@@ -184,7 +188,10 @@ namespace Messaging.Parsing
 						log.Error = LogErrors.LogLengthIsLessThanMinimum;
 						log.Text = offset < unparsedMessage.Length ? "Log data: " + BitConverter.ToString(unparsedMessage, offset) :
 							"Log data: " + BitConverter.ToString(unparsedMessage, unparsedMessage.Length - 1);
-						
+						logs.Add(log);
+						message.IsError = true;
+						message.Error = MessageErrors.LogsError;
+
 						break;
 					}
 
