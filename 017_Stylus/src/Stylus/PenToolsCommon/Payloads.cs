@@ -265,7 +265,7 @@ namespace Stylus.PenToolsCommon
                     Array.Copy(bytes, currentPointer, data, 0, msgLength - 8); //copy only the data which is (totalLength - first 8 bytes)
                 }                    
 
-                offset = (uint)(currentPointer) + msgLength;
+                offset = (uint)(currentPointer - 8) + msgLength;
 
                 return true;
             }
