@@ -131,8 +131,8 @@ namespace Stylus.PenToolsCommon
 
                         response.penID = uint.Parse(penId, NumberStyles.HexNumber);
 
-                        //Get Serial Number by taking the (penId_start_index - 1) as length
-                        int serial_num_length = startIndex - 2 - 4;
+                        //Get Serial Number: the text after the 4-character prefix, up to the '(' at (penId_start_index - 1)
+                        int serial_num_length = startIndex - 1 - 4;
                         const int serialNumberByteSize = 16;
                         response.serialNumber = new char[serialNumberByteSize];
                         str.Substring(4, Math.Min(serial_num_length, serialNumberByteSize)).ToCharArray().CopyTo(response.serialNumber, 0);
