@@ -310,7 +310,7 @@ namespace Infra.Transports.BLE
                     // reported as DeviceNotFound.
                     if (cancel.IsCancellationRequested)
                         errorCode = EErrorCodes.DeviceNotFound;
-                });
+                }).ConfigureAwait(false);
             return errorCode;
         }
 
@@ -340,11 +340,23 @@ namespace Infra.Transports.BLE
             _hidDevice.OnConnected -= OnConnected;
             _hidDevice.OnConnected += OnConnected;
             EErrorCodes ret = _hidDevice.Init(deviceDetails);
-            // These lambdas are added on every Init call and never removed. Each retry adds
-            // another forwarder, and raw-byte events fire once per forwarder.
-            _hidDevice.OnRawBytesSent += (a, b) => { OnRawBytesSent?.Invoke(a, b); };
-            _hidDevice.OnRawBytesRecieved += (a, b) => { OnRawBytesRecieved?.Invoke(a, b); }; 
+            // The raw-byte forwarders are removed before being added, so each retry keeps a
+            // single forwarder per event.
+            _hidDevice.OnRawBytesSent -= ForwardRawBytesSent;
+            _hidDevice.OnRawBytesSent += ForwardRawBytesSent;
+            _hidDevice.OnRawBytesRecieved -= ForwardRawBytesRecieved;
+            _hidDevice.OnRawBytesRecieved += ForwardRawBytesRecieved;
             return ret;
+        }
+
+        private void ForwardRawBytesSent(byte[] a, int b)
+        {
+            OnRawBytesSent?.Invoke(a, b);
+        }
+
+        private void ForwardRawBytesRecieved(byte[] a, int b)
+        {
+            OnRawBytesRecieved?.Invoke(a, b);
         }
         /// <summary>
         /// Find device by device address to handle
