@@ -263,8 +263,8 @@ namespace Infra.Transports.BLE
 
         /// <summary>
         /// Reads or writes the notify and indicate flags of a descriptor under the characteristic
-        /// matching characteristicShortUid. The last match found sets the result to NoError even if
-        /// the set call failed.
+        /// matching characteristicShortUid. The last match found sets the result, including a
+        /// failed get or set call.
         /// </summary>
         public EErrorCodes GetSetDescriptorIndicationNotification( string characteristicShortUid, string descriptorShortUid, bool setValues, ref bool indicationValue,ref bool notificationValue)
         {
@@ -318,13 +318,14 @@ namespace Infra.Transports.BLE
                     for (int k = 0; k < BufferActualDescriptorReturn; k++)
                     {
                         descriptors[k] = (BTH_LE_GATT_DESCRIPTOR)Marshal.PtrToStructure(descPtr + (k * Marshal.SizeOf(descriptors[0])), typeof(BTH_LE_GATT_DESCRIPTOR));
-                        if (IsEqualUid(newCh[i].CharacteristicUuid.Uuid, descriptorShortUid))
+                        if (IsEqualUid(descriptors[k].DescriptorUuid.Uuid, descriptorShortUid))
                         {
                             ushort dataSize = 0;
 
 
                             BTH_LE_GATT_DESCRIPTOR_VALUE descriptorValue= default;
 
+                            ret = EErrorCodes.NoError;
                             if (!setValues)
                             {
                                 BluetoothGATTGetDescriptorValue(_gattHandle, ref descriptors[k], 0, ref descriptorValue, ref dataSize, 0);
@@ -352,8 +353,6 @@ namespace Infra.Transports.BLE
                                 }
                             }
 
-                            // Overwrites any failure from the set branch just above.
-                            ret = EErrorCodes.NoError;
                             break;
                         }
                     }
@@ -390,8 +389,12 @@ namespace Infra.Transports.BLE
                 if (string.IsNullOrEmpty(characteristicsUid) || IsEqualUid(chArr[i].CharacteristicUuid.Uuid, characteristicsUid))
                 {
                     // The size query and read return codes are ignored. If the query fails,
-                    // requierd stays 0 and ReadInt32 reads from a zero-size block.
+                    // requierd stays 0 and the read is not attempted.
                     BluetoothGATTGetCharacteristicValue(_gattHandle, ref chArr[i], 0, IntPtr.Zero, ref requierd, 0);
+                    if (requierd == 0)
+                    {
+                        return EErrorCodes.DeviceError;
+                    }
                     IntPtr valuePtr = Marshal.AllocHGlobal(requierd);
                     //Get actual char value
                     BluetoothGATTGetCharacteristicValue(_gattHandle, ref chArr[i], requierd, valuePtr, ref requierd, 0);
@@ -612,19 +615,21 @@ namespace Infra.Transports.BLE
         public EErrorCodes InitDevice(SDeviceDetails deviceDetails, string serviceGuid)
         {
             EErrorCodes ret = EErrorCodes.NoError;
+            SDeviceDetails foundDetails = _deviceDetails;
             if (deviceDetails.ContainerId.HasValue)
             {
-                ret = FindeDeviceByContainerId(deviceDetails.ContainerId.Value, serviceGuid, out _deviceDetails);
+                ret = FindeDeviceByContainerId(deviceDetails.ContainerId.Value, serviceGuid, out foundDetails);
             }
             else if (!string.IsNullOrEmpty(deviceDetails.DeviceAddress))
             {
-                ret = FindDeviceByAddress(deviceDetails.DeviceAddress, serviceGuid, out _deviceDetails);
+                ret = FindDeviceByAddress(deviceDetails.DeviceAddress, serviceGuid, out foundDetails);
             }
 
             if(ret != EErrorCodes.NoError)
             {
                 return ret;
             }
+            _deviceDetails = foundDetails;
 
             // The old handle is closed before opening the new one, so any event registrations made
             // on it are lost.
