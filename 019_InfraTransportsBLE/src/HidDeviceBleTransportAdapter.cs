@@ -74,7 +74,7 @@ namespace Infra.Transports.BLE
 
         public ProtocolManager.EErrorCodes SendData(byte[] dataToSend, CancellationToken cancellation = default)
         {
-            var task = SendDataAsync(dataToSend, cancellation);
+            var task = Task.Run(() => SendDataAsync(dataToSend, cancellation));
             task.Wait();
             return task.Result;
         }
@@ -126,7 +126,7 @@ namespace Infra.Transports.BLE
 
                 try
                 {
-                    var task = Task.Run(() =>
+                    await Task.Run(() =>
                     {
                         Thread.Sleep(100);
                         if (_inReportType == EHidReportType.FeatureType)
