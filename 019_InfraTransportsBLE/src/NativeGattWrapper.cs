@@ -52,24 +52,24 @@ namespace Infra.Transports.BLE
         {
             [FieldOffset(0)] public ushort ServiceHandle;
             /// <summary>
-            /// The UUID occupies 0x02 through 0x11: a 4-byte flag block with padding, then the
+            /// The UUID occupies 0x04 through 0x17: a 4-byte flag block with padding, then the
             /// 16-byte Guid, which ends right where AttributeHandle starts.
             /// </summary>
-            [FieldOffset(2)] public BTH_LE_UUID CharacteristicUuid;
-            [FieldOffset(0x12)] public ushort AttributeHandle;
-            [FieldOffset(0x14)] public ushort CharacteristicValueHandle;
+            [FieldOffset(4)] public BTH_LE_UUID CharacteristicUuid;
+            [FieldOffset(0x18)] public ushort AttributeHandle;
+            [FieldOffset(0x1A)] public ushort CharacteristicValueHandle;
             /// <summary>
             /// Each property flag is one byte, and the code treats any nonzero value as true.
             /// Registration checks IsNotifiable == 1.
             /// </summary>
-            [FieldOffset(0x16)] public byte IsBroadcastable;
-            [FieldOffset(0x17)] public byte IsReadable;
-            [FieldOffset(0x18)] public byte IsWritable;
-            [FieldOffset(0x19)] public byte IsWritableWithoutResponse;
-            [FieldOffset(0x1A)] public byte IsSignedWritable;
-            [FieldOffset(0x1B)] public byte IsNotifiable;
-            [FieldOffset(0x1C)] public byte IsIndicatable;
-            [FieldOffset(0x1D)] public byte HasExtendedProperties;
+            [FieldOffset(0x1C)] public byte IsBroadcastable;
+            [FieldOffset(0x1D)] public byte IsReadable;
+            [FieldOffset(0x1E)] public byte IsWritable;
+            [FieldOffset(0x1F)] public byte IsWritableWithoutResponse;
+            [FieldOffset(0x20)] public byte IsSignedWritable;
+            [FieldOffset(0x21)] public byte IsNotifiable;
+            [FieldOffset(0x22)] public byte IsIndicatable;
+            [FieldOffset(0x23)] public byte HasExtendedProperties;
         }
 
         /// <summary>
@@ -93,6 +93,8 @@ namespace Infra.Transports.BLE
         {
             public ushort ServiceHandle;
             public ushort CharacteristicHandle;
+            public BTH_LE_GATT_DESCRIPTOR_TYPE DescriptorType;
+            public BTH_LE_UUID DescriptorUuid;
             public ushort AttributeHandle;
         };
 
@@ -104,6 +106,7 @@ namespace Infra.Transports.BLE
         public struct BTH_LE_GATT_DESCRIPTOR_VALUE
         {
             public BTH_LE_GATT_DESCRIPTOR_TYPE DescriptorType;
+            public BTH_LE_UUID DescriptorUuid;
             public byte IsSubscribeToNotification;
             public byte IsSubscribeToIndication;
             public byte[] Data;
@@ -132,7 +135,7 @@ namespace Infra.Transports.BLE
         public struct BLUETOOTH_GATT_VALUE_CHANGED_EVENT
         {
             public ushort ChangedAttributeHandle;
-            public uint CharacteristicValueDataSize;
+            public UIntPtr CharacteristicValueDataSize;
             public IntPtr CharacteristicValue;
         };
 
@@ -142,7 +145,7 @@ namespace Infra.Transports.BLE
         /// </summary>
         public enum BTH_LE_GATT_DESCRIPTOR_TYPE
         {
-            Unknown = 0,
+            Unknown = -1,
             CharacteristicExtendedProperties,
             CharacteristicUserDescription,
             ClientCharacteristicConfiguration,
@@ -181,7 +184,7 @@ namespace Infra.Transports.BLE
         //See BluetoothGATTGetCharacteristicValue on MSDN
         [DllImport("bluetoothapis.dll")]
         public static extern int BluetoothGATTGetCharacteristicValue(SafeHandle hService,
-            ref BTH_LE_GATT_CHARACTERISTIC Characteristic, ulong CharacteristicValueDataSize, IntPtr CharacteristicValue,
+            ref BTH_LE_GATT_CHARACTERISTIC Characteristic, uint CharacteristicValueDataSize, IntPtr CharacteristicValue,
             ref ushort CharacteristicValueSizeRequired, uint Flags);
 
         //See BluetoothGATTSetCharacteristicValue on MSDN
@@ -192,7 +195,7 @@ namespace Infra.Transports.BLE
         //See BluetoothGATTGetDescriptorValue on MSDN
         [DllImport("bluetoothapis.dll")]
         public static extern int BluetoothGATTGetDescriptorValue(SafeHandle hService,
-            ref BTH_LE_GATT_DESCRIPTOR GattDescriptor, ulong DescriptorValueDataSize, ref BTH_LE_GATT_DESCRIPTOR_VALUE DescriptorValue,
+            ref BTH_LE_GATT_DESCRIPTOR GattDescriptor, uint DescriptorValueDataSize, ref BTH_LE_GATT_DESCRIPTOR_VALUE DescriptorValue,
             ref ushort DescriptorValueSizeRequired, uint Flags);
 
         //See BluetoothGATTSetDescriptorValue on MSDN
