@@ -49,7 +49,8 @@ namespace SoftTouch2InsightConverter
 
                 offset = _fs.Position;
                 // read intel protocol header - hold the size of the whole message
-                if ( !SoftTouchProtocol.ReadIntelHeader(_fs, ref header))
+                ret = SoftTouchProtocol.ReadIntelHeader(_fs, ref header);
+                if ( !ret)
                 {
                     return null;
                 }
@@ -62,8 +63,8 @@ namespace SoftTouch2InsightConverter
             // calculate the size of the whole message
             int messageSize = (int)(_fs.Position - offset + header.DataLength);
 
-            // ret stays false in cyclic mode, so this bump applies there as well as on a failed
-            // read. Then a zero-length header is returned from one byte later.
+            // This bump applies only after a failed read. Then the next read starts one byte
+            // later.
             if ((!ret) && (header.DataLength == 0))
             {
                 offset++;
