@@ -223,16 +223,17 @@ namespace SoftTouch2InsightConverter
                         SummerizedBytes = 0;
                         foreach (var item in arUFrames)
                         {
+                            if (item == null) continue;
                             UFrameHeader uFrameHeader = item.Item1;
                             byte[] uFrameData = item.Item2;
-                            // Assumes every slot is filled. A null slot left by a failed UFrame
-                            // read would throw here.
+                            // Null slots left by a failed UFrame read are skipped.
                             SummerizedBytes += uFrameData.Length;
                         }
                         rawBuffer = new byte[SummerizedBytes];
                         int Index = 0;
                         foreach (var item in arUFrames)
                         {
+                            if (item == null) continue;
                             byte[] uFrameData = item.Item2;
                             Array.Copy(uFrameData, 0, rawBuffer, Index, uFrameData.Length);
                             Index += uFrameData.Length;
