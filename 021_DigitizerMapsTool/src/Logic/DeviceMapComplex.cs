@@ -180,12 +180,12 @@ namespace Digitizer.MapsTool.Logic
             var reY = new int[Width];
             var imY = new int[Width];
 
-            // The two flags pick real or imaginary and long or short; zero and 1000 are passed as
+            // The two flags pick real or imaginary and long or short; the sensor id and 1000 are passed as
             // the last two arguments of every call.
-            var result = NcpMessagesApi.ReadAntennaJunctionsComplex(ref device, (byte)MapType, true, true, ref reX, 0, 1000);
+            var result = NcpMessagesApi.ReadAntennaJunctionsComplex(ref device, (byte)MapType, true, true, ref reX, sensorId, 1000);
             if (result)
             {
-                result = NcpMessagesApi.ReadAntennaJunctionsComplex(ref device, (byte)MapType, false, true, ref imX, 0, 1000);
+                result = NcpMessagesApi.ReadAntennaJunctionsComplex(ref device, (byte)MapType, false, true, ref imX, sensorId, 1000);
             }
 
             if (result)
@@ -199,12 +199,12 @@ namespace Digitizer.MapsTool.Logic
 
             if (result)
             {
-                result = NcpMessagesApi.ReadAntennaJunctionsComplex(ref device, (byte)MapType, true, false, ref reY, 0, 1000);
+                result = NcpMessagesApi.ReadAntennaJunctionsComplex(ref device, (byte)MapType, true, false, ref reY, sensorId, 1000);
             }
 
             if (result)
             {
-                result = NcpMessagesApi.ReadAntennaJunctionsComplex(ref device, (byte)MapType, false, false, ref imY, 0, 1000);
+                result = NcpMessagesApi.ReadAntennaJunctionsComplex(ref device, (byte)MapType, false, false, ref imY, sensorId, 1000);
             }
 
             if (result)
