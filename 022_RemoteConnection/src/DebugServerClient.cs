@@ -176,13 +176,13 @@ namespace RemoteConnection
             uint offset = 0;
             RemoteNCPHeader replyMessageHeader = new RemoteNCPHeader();
 
-            // The header is parsed from the start of the reply. Any reply that parses is accepted,
-            // because IsMatch is called with the reply's own Type and Protocol.
+            // The header is parsed from the start of the reply. The reply is accepted only when it
+            // matches the Type and Protocol of the request.
             if (!StructBytesConvertor.BytesToStruct(
                     buffer,
                     ref offset,
                     ref replyMessageHeader) ||
-                !replyMessageHeader.IsMatch(replyMessageHeader.Type, replyMessageHeader.Protocol)) 
+                !replyMessageHeader.IsMatch((uint)messageType, (uint)protocol)) 
             {
                 mNcpLog.Error($"Received wrong message type: messageType={replyMessageHeader.Type}, protocol={replyMessageHeader.Protocol}. Expected: messageType={messageType}, protocol={protocol}");
                 return RemoteConnectionStatusCode.STATUS_CONNECTION_TO_SERVER_FAILED;
