@@ -169,16 +169,38 @@ namespace RemoteConnection
         {
             if (_isConnected)
             {
-                // Failed or timed-out reads simply loop again. Only cancellation ends the loop,
-                // and only then is the close event signalled.
+                // Failed or timed-out reads simply loop again. Cancellation or the peer closing
+                // the unsolicited link ends the loop, and then the close event is signalled.
                 while (!_listenerCancellationToken.Token.IsCancellationRequested)
                 {
                     if (ReadRemoteMessageFromStream(_unsolicitedStream, out var buffer))
                     {
                         _onMessageReceived?.Invoke(buffer);
                     }
+                    else if (IsUnsolicitedPeerClosed())
+                    {
+                        mNcpLog.Error("Unsolicited connection closed by peer");
+                        break;
+                    }
                 }
                 mListenerThreadCloseEvent.Set();
+            }
+        }
+
+        private bool IsUnsolicitedPeerClosed()
+        {
+            var socket = _tcpClientUnsolicited?.Client;
+            try
+            {
+                return socket == null || (socket.Poll(0, SelectMode.SelectRead) && socket.Available == 0);
+            }
+            catch (SocketException)
+            {
+                return true;
+            }
+            catch (ObjectDisposedException)
+            {
+                return true;
             }
         }
 
