@@ -97,7 +97,7 @@ namespace Digitizer.ReadWriteMapsTool
                 if (!NcpMessagesApi.ReadMapsData(ref _device, ref mapsData, 2000, _options.DeviceIndex))
                 {
                     _log.Fatal("ReadMapsData Failed");
-                    DisconnectDevice();
+                    Exit();
                     status = FirmwareErrorCodes.ERROR_NCP_PROTOCOL_GENERAL;
                     return (int)status;
                 }
@@ -193,13 +193,12 @@ namespace Digitizer.ReadWriteMapsTool
                 }
                 
                 UInt32 platformVer= 0;
-                // Index 0 always passes this check. Breaking here skips the remaining maps but
-                // returns the status from the last write, or true from the erase if nothing was
-                // written yet.
+                // Index 0 always passes this check. An invalid index stops the write and reports
+                // failure.
                 if (_options.DeviceIndex > 0 && _options.DeviceIndex >= _device.NumberOfLffEntries)
                 {
                     _log.Error(string.Format("Invalid entity index {0}! Device has {1} entities", _options.DeviceIndex, _device.NumberOfLffEntries));
-                    break;
+                    return false;
                 }
 
                 //write the platform version, depending on the protocol used
