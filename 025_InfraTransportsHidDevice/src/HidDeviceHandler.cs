@@ -460,6 +460,11 @@ namespace Infra.Transports.HidDevice
 				handle = null;
 			}
 
+			if (success == false)
+			{
+				newDevice = new SDeviceDetails();
+			}
+
 			if (string.IsNullOrEmpty(newDevice.DevicePath))
 			{
 				_log.Error("Device not found");
@@ -625,8 +630,8 @@ namespace Infra.Transports.HidDevice
 				return EErrorCodes.InvalidArgument;
 			}
 			// The array passed in must already start with the report id, and its whole length is
-			// compared with the computed size, which does not count the id byte.
-			if (GetReportSize(reportBytes[0], EHidReportType.Feature) != reportBytes.Length)
+			// compared with the computed size plus the id byte.
+			if (GetReportSize(reportBytes[0], EHidReportType.Feature) + 1 != reportBytes.Length)
 			{
 				return EErrorCodes.InvalidArgument;
 			}
@@ -711,7 +716,7 @@ namespace Infra.Transports.HidDevice
 												  count);
 
 									   pos = pos + count;
-									   int arrayLegth = count;
+									   int arrayLegth = count + 1;
 									   // With explicit ids, the write length counts the id byte as
 									   // well as the payload.
 									   if (IgnoreReportsId == false)
@@ -745,7 +750,7 @@ namespace Infra.Transports.HidDevice
 								   retVal = EErrorCodes.DeviceDisconnected;
 							   }
 							   return;
-						   });
+						   }).ConfigureAwait(false);
 			return retVal;
 		}
 
