@@ -202,7 +202,7 @@ namespace HidNCPTransport
 
             if (pPreparsedData != IntPtr.Zero)
             {
-                Win32API.HidD_FreePreparsedData(ref pPreparsedData);
+                Marshal.FreeHGlobal(pPreparsedData);
             }
 
             return (_reportIdToReportSizeMap.Count > 0);
@@ -266,8 +266,8 @@ namespace HidNCPTransport
             }
             catch (Exception e)
             {
-                // Rethrowing on a worker thread is not caught anywhere in this thread.
-                throw HidDeviceException.GenerateWithWinError("Exception in heat hid listener thread: " + e.Message);
+                // Logged here, since nothing above this worker thread would catch a rethrow.
+                mNcpLog.Error("Exception in heat hid listener thread: " + e.Message);
             }
         }
         private void MessagePump(IntPtr window)
