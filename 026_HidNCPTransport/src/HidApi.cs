@@ -156,9 +156,9 @@ namespace HidNCPTransport
             numOfLffEntities = 0;
 
             bool isSuccess;
-            // The buffer is sized from the input value cap count, but feature caps are requested
+            // The buffer is sized from the feature value cap count, and feature caps are requested
             // into it.
-            int valueArrSize = caps.NumberInputValueCaps;
+            int valueArrSize = caps.NumberFeatureValueCaps;
             Win32API.HIDP_VALUE_CAPS[] valueCapsArr = new Win32API.HIDP_VALUE_CAPS[valueArrSize];
 
             var HIDP_VALUE_CAPS_SIZE = Marshal.SizeOf(typeof(Win32API.HIDP_VALUE_CAPS));
@@ -185,9 +185,9 @@ namespace HidNCPTransport
                         (pageUsage == HidNcpDevice.HID_USAGE_PAGE))
                     {
                         isLffEntitiesFeatureFound = true;
-                        // Feature buffer length is the data bytes plus one leading report-ID byte.
-                        // For example, BitSize 8 and ReportCount 1 give 2 bytes.
-                        int featureLen = valueCapsArr[i].BitSize/8 * (int)valueCapsArr[i].ReportCount + 1;
+                        // Feature buffer length is the device's feature report length, which
+                        // includes the leading report-ID byte.
+                        int featureLen = caps.FeatureReportByteLength;
                         byte[] featureBytes = new byte[featureLen];
                         // HidD_GetFeature selects the report by this first byte, so it must hold
                         // the report ID before the call.
@@ -217,6 +217,7 @@ namespace HidNCPTransport
                 }
             }
 
+            Marshal.FreeHGlobal(valueCapsArray);
             return isSuccess;
         }
     }
