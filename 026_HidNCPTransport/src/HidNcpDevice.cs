@@ -74,6 +74,8 @@ namespace HidNCPTransport
             {
                 _readDeviceFileStream.Close();
                 _readDeviceFileStream = null;
+                // The stream owned the device handle and has already closed it.
+                _deviceHandle = IntPtr.Zero;
             }
 
             // Close file handle
@@ -153,9 +155,11 @@ namespace HidNCPTransport
                         _readDeviceFileStream = new FileStream(parentHandle, FileAccess.ReadWrite, InputReportLength, true);
                         BeginAsyncRead();
                     }
-                    catch
+                    catch (Exception e)
                     {
                         Win32API.HidD_FreePreparsedData(ref _deviceDescriptorHandle);
+                        _deviceDescriptorHandle = IntPtr.Zero;
+                        throw new HidDeviceException("Init failed: " + e.Message + " ");
                     }
                 }
                 else
@@ -188,8 +192,9 @@ namespace HidNCPTransport
             var currentBuffer = (byte[]) iResult?.AsyncState;
             try
             {
-                if (_readDeviceFileStream == null) return;
-                _readDeviceFileStream.EndRead(iResult ?? throw new ArgumentNullException(nameof(iResult)));
+                var stream = _readDeviceFileStream;
+                if (stream == null) return;
+                stream.EndRead(iResult ?? throw new ArgumentNullException(nameof(iResult)));
 
                 try
                 {
@@ -208,6 +213,10 @@ namespace HidNCPTransport
                 // further read is started.
                 OnDeviceRemoved?.Invoke(this, new EventArgs());
                 HidDeviceException.GenerateWithWinError("ReadCompleted failed with exception: " + e.Message);
+            }
+            catch (ObjectDisposedException)
+            {
+                // The stream was closed by Dispose; reading ends.
             }
         }
     }
