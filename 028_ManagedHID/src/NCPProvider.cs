@@ -153,14 +153,21 @@ namespace ManagedHID
             {
                 return false;
             }
-            mDevice.Write(MessageToWrite);
+            MellenixHidDevice device = mDevice;
+            if (device == null)
+            {
+                return false;
+            }
+            device.Write(MessageToWrite);
 
             if (Wait == true)
             {
                 // mWating is set after the write, so a reply that arrives before this line is
                 // ignored.
+                ewh.Reset();
                 mWating = true;
                 result = ewh.WaitOne((int)Timeout);
+                mWating = false;
                 if (result == true)
                 {
                     if (mResponceBuffer == null)
