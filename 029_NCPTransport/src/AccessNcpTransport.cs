@@ -33,9 +33,9 @@ namespace NCPTransport
             _isConnected = false;
             _isWaitingForResponse = false;
             _responseBuffer = null;
-            // AutoReset so each Set releases exactly one WaitOne; a late Set left from an earlier
-            // attempt can still satisfy the next wait, which is why the buffer is checked for null
-            // after waking.
+            // AutoReset so each Set releases exactly one WaitOne; the event and buffer are reset
+            // before each attempt, and a Set racing that reset can still wake a wait, which is why
+            // the buffer is checked for null after waking.
             mResponseEventWaitHandle = new EventWaitHandle(false, EventResetMode.AutoReset);
             mExpectedResponseMessageType = new();
             mLastDeviceMessageInfo = new();
@@ -153,6 +153,12 @@ namespace NCPTransport
                 {
                     // The expectation is set before writing so a fast reply arriving during Write
                     // is not discarded by HandleResponse as unexpected.
+                    lock (mLockResponseBuffer)
+                    {
+                        _responseBuffer = null;
+                    }
+
+                    mResponseEventWaitHandle.Reset();
                     ConfigWaitingForResponse((byte)group, code, true);
                     sendStatus = Write(request);
                     if (sendStatus)
