@@ -73,6 +73,7 @@ namespace NCPTransport
                 // On failure response stays null, so callers must check the return value before
                 // reading it.
                 response = responsePointer.ToByteArray();
+                Array.Resize(ref response, (int)Math.Min(responseLength, (uint)response.Length));
             }
 
             return writeMessage;
