@@ -80,10 +80,10 @@ namespace ProcLauncherInfra
                     // Throws if the section has no "Type" key.
                     var type = singleActionDictionary[Constants.TYPE_INI]
                         .ToString().ToLower();
-                    // The result is ignored. On failure launchableType stays at its default (Exe),
-                    // so an unrecognised type is built as an exe element rather than throwing.
-                    Enum.TryParse(type, true, out Constants.LaunchableTypes
-                        launchableType);
+                    // An unrecognised type throws rather than being built as an exe element.
+                    if (!Enum.TryParse(type, true, out Constants.LaunchableTypes
+                        launchableType))
+                        throw new ArgumentOutOfRangeException();
                     RunnableElement retVal;
                     switch (launchableType)
                     {
