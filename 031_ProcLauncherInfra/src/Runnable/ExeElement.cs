@@ -14,6 +14,8 @@ namespace ProcLauncherInfra.Runnable
         private readonly string mWorkingDirectoryPath;
         private readonly ManualElementHandler.IsProcessRunningDelegate mIsProcessRunningDelegate;
         private readonly ManualElementHandler.KillProcessDelegate mKillProcessDelegate;
+        private readonly int mTimeOut;
+        private readonly bool mIsReDirectOutput;
         private IElementHandler _elementHandler;
 
         public ExeElement(bool isManual, bool isEnabled, string name, uint delay, bool isBlocking, string exePath,
@@ -26,6 +28,8 @@ namespace ProcLauncherInfra.Runnable
             mWorkingDirectoryPath = workingDirectoryPath;
             mIsProcessRunningDelegate = isProcessRunningDelegate;
             mKillProcessDelegate = killProcessDelegate;
+            mTimeOut = timeOut;
+            mIsReDirectOutput = isReDirectOutput;
 
             // The handler kind is fixed at construction; SetManual rebuilds it.
             if (isManual)
@@ -81,9 +85,8 @@ namespace ProcLauncherInfra.Runnable
             }
             else
             {
-                // The rebuilt process handler drops the original timeout and output redirection,
-                // falling back to its defaults (no timeout, no redirection).
-                _elementHandler = new ProcessElementHandler(ExePath, Arguments, IsVisible, mWorkingDirectoryPath);
+                // The rebuilt process handler keeps the original timeout and output redirection.
+                _elementHandler = new ProcessElementHandler(ExePath, Arguments, IsVisible, mWorkingDirectoryPath, mTimeOut, mIsReDirectOutput);
             }
         }
 
