@@ -94,11 +94,11 @@ namespace ProcLauncherInfra.Runnable
 
         private void WaitForProcess(string processName)
         {
-            var isOpen = false;
+            var isOpen = true;
 
-            while (!isOpen && !mCancellationTokenSource.IsCancellationRequested)
+            while (isOpen && !mCancellationTokenSource.IsCancellationRequested)
             {
-                // Despite its name, this waits until a process with the name exists, not until it
+                // Waits until no process with the name remains, i.e. until it
                 // closes.
                 isOpen = Process.GetProcessesByName(processName).Length != 0;
             }
