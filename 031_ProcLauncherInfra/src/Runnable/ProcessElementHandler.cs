@@ -106,8 +106,8 @@ namespace ProcLauncherInfra.Runnable
             try
             {
                 // Shell execute shows a window, but redirection requires UseShellExecute false, so
-                // a visible element with redirection fails at Start.
-                mProcess.StartInfo.UseShellExecute = isVisible;
+                // a visible element with redirection relies on CreateNoWindow false instead.
+                mProcess.StartInfo.UseShellExecute = isVisible && !mProcess.StartInfo.RedirectStandardOutput && !mProcess.StartInfo.RedirectStandardError;
                 mProcess.StartInfo.CreateNoWindow = !isVisible;
             }
             catch (Exception e) when (e is PlatformNotSupportedException)
