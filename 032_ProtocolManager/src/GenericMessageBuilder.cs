@@ -92,7 +92,8 @@ namespace ProtocolManager
                 return;
             }
             int startPos = FindStartBytes(_bytesList.ToArray(), 0);
-            int nextStartPos = FindStartBytes(_bytesList.ToArray(), startPos + 1);
+            // SearchBytes skips whole matches, not bytes: 1 skips the match at startPos.
+            int nextStartPos = FindStartBytes(_bytesList.ToArray(), 1);
 
             if (!_startFound)
             {
@@ -112,6 +113,11 @@ namespace ProtocolManager
                 // Drops everything before the start sequence so the length field sits at its fixed
                 // offset.
                 _bytesList.RemoveRange(0, startPos);
+                if (nextStartPos != -1)
+                {
+                    nextStartPos -= startPos;
+                }
+                startPos = 0;
             }
 
             // start found

@@ -81,5 +81,38 @@ namespace Pen.Tests
                 Assert.AreEqual(new byte[] { 0x10, 0x20, 0x30 }, payload);
             }
         }
+
+        [Test]
+        public void FrameCutShortGivesWayToTheNextStartInTheSameRead()
+        {
+            var transport = new LoopTransport();
+            var manager = ProtocolMngrFactory.CreateGenericManager<Payloads.PenHeaderPayload>(transport, new PenProtocolConstants());
+            Assert.AreEqual(EErrorCodes.NoError, manager.Init());
+
+            var header = PenBleTransportFactory.CreateHeader(EPenOpCodes.GetVersion);
+            byte[] Frame(params byte[] data)
+            {
+                var message = GenericMessageFactory.CreateRawDataPayloadMessage(header, data);
+                Assert.IsTrue(message.CalculateMessageHeader(new ChecksumCalculatorNegativeSum()));
+                return message.GetMessageBytes();
+            }
+
+            int calls = 0;
+            EErrorCodes received = EErrorCodes.TransportError;
+            byte[] payload = null;
+            manager.RegisterToMessageCallback(GenericMessageFactory.CreateRawDataPayloadMessage(header), (msg, error) =>
+            {
+                calls++;
+                received = error;
+                payload = msg.GetPayload();
+            });
+
+            // Noise, a frame cut off after its header, then a whole frame, all in one read.
+            transport.Receive(new byte[] { 0x00, 0x11 }.Concat(Frame(1, 2, 3, 4, 5, 6).Take(12)).Concat(Frame(0x10, 0x20, 0x30)).ToArray());
+
+            Assert.AreEqual(1, calls);
+            Assert.AreEqual(EErrorCodes.NoError, received);
+            Assert.AreEqual(new byte[] { 0x10, 0x20, 0x30 }, payload);
+        }
     }
 }
