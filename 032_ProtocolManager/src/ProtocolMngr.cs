@@ -319,8 +319,8 @@ namespace ProtocolManager
                 }
 
                 // A null message with NoError means no handler ran, so timeout or cancellation;
-                // otherwise it was a checksum failure.
-                if (retMsg == null)
+                // any other error code means the reply failed checksum or parsing.
+                if (retMsg == null || retErrorCode != EErrorCodes.NoError)
                 {
                     if (retErrorCode == EErrorCodes.NoError)
                     {
