@@ -97,16 +97,19 @@ namespace SLEETTools.Common
             }
             try {
                 var lineVectors = from line in topologyLines
-                                  select line.Split(',');
+                                  select line.TrimEnd('\r').Split(',');
                 int numHeaders = 1;
                 if ((lineVectors.Count() - numHeaders) < 1) {
                     throw new SLEETException ("Error in topology file", SLEETErrorCodes.ErrorInTopologyFile);
                 }
 
-                // One slot fewer than the data lines, since splitting on '\n' leaves an extra
-                // piece after a trailing newline; a file without that newline has one row too many
-                // for the array.
-                topology = new sensortopology[lineVectors.Count() - numHeaders - 1];
+                // One slot per data line, less the short piece that splitting on '\n' leaves
+                // after a trailing newline.
+                int numRows = lineVectors.Count() - numHeaders;
+                if (lineVectors.Last().Count() < 3) {
+                    numRows--;
+                }
+                topology = new sensortopology[numRows];
                 ushort index = 0;
                 foreach (var line in lineVectors.Skip(numHeaders))
                 {
@@ -125,9 +128,11 @@ namespace SLEETTools.Common
                     const ushort locationColumn = 2;
                     const ushort asioColumn = 3;
                     const ushort dsioColumn = 4;
+                    string asioText = line.Length > asioColumn ? line[asioColumn] : String.Empty;
+                    string dsioText = line.Length > dsioColumn ? line[dsioColumn] : String.Empty;
 
-                    // Rows have at least three columns here, but the SIO columns at index 3 and 4
-                    // are read below without a length check.
+                    // Rows have at least three columns here; missing SIO columns at index 3 and 4
+                    // are treated as empty.
                     topology[index].PadNumber = (ushort)Convert.ToInt16(line[locationColumn]);
                     topology[index].AyalonID = (ushort)Convert.ToInt16(line[adColumn]);
                     string direction = line[gpiEnbColumn];
@@ -163,7 +168,7 @@ namespace SLEETTools.Common
                     }
                     // The two SIO columns must be both filled or both empty; only filled pairs
                     // produce a mapping entry.
-                    if (line[asioColumn] != String.Empty && line[dsioColumn] != String.Empty) {
+                    if (asioText != String.Empty && dsioText != String.Empty) {
                         byte asio = (byte)Convert.ToInt16 (line[asioColumn]);
                         byte dsio = (byte)Convert.ToInt16 (line[dsioColumn]);
                         dsiomapping dsiomapping = new SLEETSensorTopology.dsiomapping ();
@@ -176,7 +181,7 @@ namespace SLEETTools.Common
                         dsiomapping.CalculatedAsio = (byte)((dsiomapping.AyalonID * 4) + dsiomapping.Asio);
                         this.dsioMapping.Add (dsiomapping);
                     }
-                    else if (!(line [asioColumn] == String.Empty && line [dsioColumn] == String.Empty)) {
+                    else if (!(asioText == String.Empty && dsioText == String.Empty)) {
                         _log.Info ("Error in topology file");
                         throw new SLEETException ("Error in topology file", SLEETErrorCodes.ErrorInTopologyFile);
                     }

@@ -58,6 +58,25 @@ namespace Device.Tests
         }
 
         [Test]
+        public void TopologySavedOnWindowsWithoutSioColumnsPasses()
+        {
+            // CRLF line endings, rows of the three required columns only, no newline after the last row.
+            string topology = Path.GetTempFileName();
+            File.WriteAllText(topology, File.ReadAllText(Example("topology.csv")).Replace(",,\n", "\n").TrimEnd('\n').Replace("\n", "\r\n"));
+            try
+            {
+                var (exitCode, output) = RunShortsDetection(topology);
+
+                Assert.AreEqual(0, exitCode, output);
+                StringAssert.Contains("Horizontal Short Detection Test,P,P,P,P,", File.ReadAllText(_report));
+            }
+            finally
+            {
+                File.Delete(topology);
+            }
+        }
+
+        [Test]
         public void MissingTopologyFileFailsWithoutReport()
         {
             var (exitCode, output) = RunShortsDetection(Path.Combine(Path.GetTempPath(), "no_such_topology.csv"));
