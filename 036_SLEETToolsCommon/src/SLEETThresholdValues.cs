@@ -83,10 +83,10 @@ namespace SLEETTools.Common
                 HxV_PixelUniformityMapMax = new double[numHSensors, numVSensors];
                 LoopbackMin = new int[Globals.NUM_LOOPBACK_TYPES, numAntennasPerAyalon];
                 LoopbackMax = new int[Globals.NUM_LOOPBACK_TYPES, numAntennasPerAyalon];
-                // Lines still end with '\r' on CRLF files; such a header line would not match its
-                // name and is skipped as unknown.
+                // A trailing '\r' is removed from each line, so CRLF files match their header
+                // names as well.
                 var lineVectors = from line in File.ReadAllText(limitsFileName).Split('\n')
-                                  select line.Split(',').ToArray();
+                                  select line.TrimEnd('\r').Split(',').ToArray();
                 // The index is advanced inside each case, past the header and its value rows;
                 // every branch must move it or the loop never ends.
                 for (int i = 0; i < lineVectors.Count(); )
