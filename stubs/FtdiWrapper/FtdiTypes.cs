@@ -21,8 +21,7 @@ namespace FtdiWrapper
 
     public enum FT4222_ClockRate
     {
-        SYS_CLK_80 = 3,
-        FT4222_CLK_80 = SYS_CLK_80
+        SYS_CLK_80 = 3
     }
 
     public enum FT4222_SPIClock
@@ -32,8 +31,7 @@ namespace FtdiWrapper
 
     public enum SPI_DrivingStrength
     {
-        DS_4MA = 0,
-        DRIVE_4MA = DS_4MA
+        DS_4MA = 0
     }
 
     public enum GPIO_Dir
