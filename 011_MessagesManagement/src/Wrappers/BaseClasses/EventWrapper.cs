@@ -51,15 +51,15 @@ namespace MessagesManagement.Wrappers.BaseClasses
 				// skipping parameters whose accumulated change is zero.
 				var dataDiff = _dataDiff;
 				return dataDiff.Keys.SelectMany(moduleId => dataDiff[moduleId].Keys, (moduleId,messageId) => new { moduleId, messageId }).
-					SelectMany(@as => dataDiff[@as.moduleId][@as.messageId].Keys, (@as, parameterId) => new { @as, parameterId }).
-					Where(@as => dataDiff[@as.@as.moduleId][@as.@as.messageId][@as.parameterId].Item1 != 0).
-					Select(@as => new TouchAndPenEventDataContainer()
+					SelectMany(message => dataDiff[message.moduleId][message.messageId].Keys, (message, parameterId) => new { message, parameterId }).
+					Where(parameter => dataDiff[parameter.message.moduleId][parameter.message.messageId][parameter.parameterId].Item1 != 0).
+					Select(parameter => new TouchAndPenEventDataContainer()
                     {
-						MessageArrivalTime = dataDiff[@as.@as.moduleId][@as.@as.messageId][@as.parameterId].Item2,
-						ModuleId = @as.@as.moduleId,
-						MessageId = @as.@as.messageId,
-						ParameterId = @as.parameterId,
-						Value = dataDiff[@as.@as.moduleId][@as.@as.messageId][@as.parameterId].Item1,
+						MessageArrivalTime = dataDiff[parameter.message.moduleId][parameter.message.messageId][parameter.parameterId].Item2,
+						ModuleId = parameter.message.moduleId,
+						MessageId = parameter.message.messageId,
+						ParameterId = parameter.parameterId,
+						Value = dataDiff[parameter.message.moduleId][parameter.message.messageId][parameter.parameterId].Item1,
 						Status = (byte)TouchAndPenMessageStatus.Success
 					});
 			}
