@@ -97,12 +97,12 @@ namespace Device.Tests
         private static string Example(string name)
         {
             var folder = new DirectoryInfo(TestContext.CurrentContext.TestDirectory);
-            while (!Directory.Exists(Path.Combine(folder.FullName, "035_SLEETShortsDetectionTool")))
+            while (!Directory.Exists(Path.Combine(folder.FullName, "SLEETShortsDetectionTool")))
             {
                 folder = folder.Parent;
             }
 
-            return Path.Combine(folder.FullName, "035_SLEETShortsDetectionTool", "example", name);
+            return Path.Combine(folder.FullName, "SLEETShortsDetectionTool", "example", name);
         }
     }
 }
