@@ -824,16 +824,8 @@ namespace Infra.Transports.BLE
             {
                 return ProtocolManager.EErrorCodes.TransportError;
             }
-            
-            // Raised a second time, after this method returns, on a pool thread.
-            // BuildMessageFromCharacteristics has already raised OnProcessBytes once with the same
-            // bytes, so subscribers see the message twice.
-            Task.Run(() =>
-            {
-                Thread.Sleep(1);
-                OnProcessBytes?.Invoke(dataToRecieve, dataToRecieve.Count());
-            });
 
+            // BuildMessageFromCharacteristics has already raised OnProcessBytes with the message.
             return ProtocolManager.EErrorCodes.NoError;
         }
 

@@ -126,7 +126,7 @@ namespace NCPTransport
         /// <summary>
         /// With isWait false the request is written once and response stays null. With isWait true
         /// it is retried up to MAX_NUMBER_OF_RETRIES (3) times, each waiting up to timeout ms, so
-        /// the worst case is about 3 x timeout.
+        /// the worst case is about 3 x timeout; a reply with a non-zero return code fails it at once.
         /// </summary>
         public virtual bool WriteMessage(MessageGroup group, byte code, byte[] payload, bool isWait, out byte[] response,
             uint timeout, byte sensorId = 0)
@@ -171,10 +171,9 @@ namespace NCPTransport
                             if (_responseBuffer == null)
                             {
                                 sendStatus = false;
-                                // continue skips the increment below, so a wake-up without a
-                                // buffer does not use up a retry; the loop only ends on success or
-                                // three counted failures.
-                                continue;
+                                // A wake-up without a buffer is a reply with a non-zero return
+                                // code, so the command is not resent.
+                                break;
                             }
 
                             lock (mLockResponseBuffer)
@@ -356,14 +355,6 @@ namespace NCPTransport
                     return;
                 }
 
-                // A non-zero return code is logged and not delivered, so the waiting sender times
-                // out and retries.
-                if (msgHeader.ReturnCode != 0)
-                {
-                    _ncpLog.Error($"message arrived with returnCode {msgHeader.ReturnCode}.");
-                    return;
-                }
-
                 // A response for another group/code is skipped and the sender keeps waiting for
                 // the expected one.
                 if (new DeviceMessageType(msgHeader.MsgGroup, msgHeader.MsgCode) != mExpectedResponseMessageType)
@@ -378,6 +369,15 @@ namespace NCPTransport
             lock (mLockLastDeviceMessage)
             {
                 mLastDeviceMessageInfo.Set(msgHeader.MsgGroup, msgHeader.MsgCode, msgHeader.SensorId, msgHeader.ReturnCode);
+            }
+
+            // A non-zero return code wakes the sender with no response, so the command fails at
+            // once and its code is the last device message.
+            if (msgHeader.ReturnCode != 0)
+            {
+                _ncpLog.Error($"message arrived with returnCode {msgHeader.ReturnCode}.");
+                mResponseEventWaitHandle.Set();
+                return;
             }
 
             lock (mLockResponseBuffer)

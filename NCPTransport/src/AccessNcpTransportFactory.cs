@@ -58,9 +58,7 @@ namespace NCPTransport
                 FT4222_SPIClock.CLK_DIV_4, SPI_DrivingStrength.DS_4MA, SPI_DrivingStrength.DS_4MA,
                 SPI_DrivingStrength.DS_4MA);
 
-            // devicePath is set after construction, so the handler factory receives the
-            // constructor default of an empty string.
-            return new LocalNcpTransport(unsolicitedMessageCallback, _transportConfig.Type.Id, ftdiTransportConfig: ftdiTransportConfig)
+            return new LocalNcpTransport(unsolicitedMessageCallback, _transportConfig.Type.Id, devicePath, ftdiTransportConfig)
             {
                 DumpPath = dumpPath,
                 DevicePath = devicePath

@@ -58,11 +58,11 @@ namespace NCPTransport
         {
             response = null;
 
-            // The response buffer is sized to the payload, so the driver is told it may write at
-            // most payload.Length bytes; an 8-byte payload allows an 8-byte reply.
-            uint responseLength = (uint)payload.Length;
+            // The response buffer holds the largest NCP frame, so a reply longer than the payload
+            // fits; the driver writes the reply's length back into responseLength.
+            uint responseLength = ushort.MaxValue;
             // Both native buffers are allocated even when the payload is empty.
-            GlobalBuffer responsePointer = new GlobalBuffer(payload.Length);
+            GlobalBuffer responsePointer = new GlobalBuffer((int)responseLength);
             GlobalBuffer payloadPointer = new GlobalBuffer(payload.Length);
 
             payloadPointer.WriteByteArray(payload, 0, 0, payload.Length);

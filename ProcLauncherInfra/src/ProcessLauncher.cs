@@ -162,11 +162,14 @@ namespace ProcLauncherInfra
                 }
                 else if (extension == ".ini")
                 {
-                    // An INI file replaces the whole dictionary instead of merging, dropping
-                    // sequences loaded earlier, and does not change the selection.
-                    _elementsPerFileDictionary = mIniConfigurationReader.ReadConfiguration(configurationFilePath,
+                    // The INI file's sequences are added under their section names, replacing
+                    // ones of the same name, and the selection does not change.
+                    foreach (var sequence in mIniConfigurationReader.ReadConfiguration(configurationFilePath,
                         _cancellationTokenSource,
-                        isProcessRunningDelegate, killProcessDelegate, isPluginConnectedDelegate);
+                        isProcessRunningDelegate, killProcessDelegate, isPluginConnectedDelegate))
+                    {
+                        _elementsPerFileDictionary[sequence.Key] = sequence.Value;
+                    }
                 }
             }
             catch (Exception ex)

@@ -124,7 +124,6 @@ namespace SoftTouch2InsightConverter
             UFrameHeader UFrame = new UFrameHeader();
             long AdditionalData = 0;
             int index = 0;
-            bool isIntelHeaderSentFromLFFdevice = false;
 
             // Skip loop. Each record is passed over by IntelHeader.DataLength measured from the
             // end of the IntelHeader, without parsing its UFrames.
@@ -149,26 +148,12 @@ namespace SoftTouch2InsightConverter
             }
 
 
-            // The LFF check uses the header of the last skipped record. When From is 0 it sees a
-            // default header, and since Magic 0 does not match, sensor ids become 0.
-            if ( Status )
-            {
-                isIntelHeaderSentFromLFFdevice = IsIntelHeaderSentFromLFFevice(IntelH);
-            }
-
-
             // The & operators are non-short-circuit but give the same truth value here.
             // mReadedPackets counts only records that produced buffers.
             while ((FilteReader.Position < FilteReader.Length) & Status & (mReadedPackets < (To - From)))
             {
                 byte Source = 0;
                 Status = ParseOneRecord(ref FilteReader, ref CSVWriter, out Buffers, out Source);
-                // This overrides the per-record Source from ParseOneRecord with the decision made
-                // once from the skipped records.
-                if (!isIntelHeaderSentFromLFFdevice)
-                {
-                    Source = 0;
-                }
 
                 if (Status && Buffers != null && Buffers.Any())
                 {

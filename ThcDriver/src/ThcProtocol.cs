@@ -278,8 +278,8 @@ namespace ThcDriver
         }
 
         /// <summary>
-        /// The first 64 bytes of the read are dropped and only the remainder is returned as a
-        /// single entry.
+        /// The whole frame is read at once and returned as a single entry, even when the read
+        /// fails.
         /// </summary>
         private FT_STATUS SplitReadCommands(int microFrameSize, out List<byte[]> dataReceived)
         {
@@ -294,11 +294,11 @@ namespace ThcDriver
                 {
                     _log.Error("Event sent");
                     OnErrorEvent?.Invoke(status);
+                    dataReceived.Insert(i, data);
                     return status;
                 }
 
-                var dataToInster = data.Skip(BULK_MAX_LENGTH).ToArray();
-                dataReceived.Insert(i, dataToInster);
+                dataReceived.Insert(i, data);
             }
 
             return FT_STATUS.FT_OK;
@@ -472,10 +472,14 @@ namespace ThcDriver
 
                 for (var i = 0; i < dataToSend.Count; ++i)
                 {
-                    // Block i goes to 0x1000 + i*64, matching the 64 byte stride of the split;
-                    // individual write statuses are not checked, so this path returns FT_OK.
+                    // Block i goes to 0x1000 + i*64, matching the 64 byte stride of the split; the
+                    // first block that fails ends the write with its status.
                     var status = _g6ChipTransportManager.Write((UInt32)(BULK_REGISTER_MIN_VALUE + i * BULK_MAX_LENGTH), dataToSend[i], out writeBuffer);
                     writeBuffers.Add(writeBuffer);
+                    if (status != FT_STATUS.FT_OK)
+                    {
+                        return status;
+                    }
                 }
             }
 

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.InteropServices;
 using NUnit.Framework;
 using SoftTouch2InsightConverter;
 
@@ -57,6 +58,30 @@ namespace Converter.Tests
             Assert.AreEqual("ID,Offset,Intel Data Type,Intel Data len,Frame index,Num of UFrames,UFrame index,Uframe Type,UFrame Len,Sections", rows[0]);
             Assert.Greater(rows.Length, 1);
             Assert.IsTrue(rows.All(row => row.Split(',').Length == 10), string.Join("\n", rows));
+        }
+
+        /// <summary>
+        /// Both records stamped by an LFF device with sensor 2: a range from the first record
+        /// writes each one with sensor id 3 (one-based).
+        /// </summary>
+        [Test]
+        public void ConvertToInsight_RangeFromTheStart_KeepsTheLffSensorIds()
+        {
+            string lff = Path.Combine(_outDir, "lff.bin");
+            string insight = Path.Combine(_outDir, "lff_insight.bin");
+            byte[] data = File.ReadAllBytes(_recording);
+            foreach (int record in new[] { 0, 0x74 })
+            {
+                BitConverter.GetBytes(0xDDCCBBAA).CopyTo(data, record + (int)Marshal.OffsetOf<IntelHeader>("Magic"));
+                data[record + (int)Marshal.OffsetOf<IntelHeader>("CompatabilityID")] = 2;
+            }
+            File.WriteAllBytes(lff, data);
+
+            Assert.IsTrue(new SoftTouch2InsightConverter.Converter().ConvertToInsight(lff, insight, Path.Combine(_outDir, "lff.csv"), progress => { }, 0, 2));
+
+            byte[] written = File.ReadAllBytes(insight);
+            int sensorId = (int)Marshal.OffsetOf<InsightRecordHeader>("SensorId");
+            Assert.AreEqual(new byte[] { 3, 3 }, new[] { written[sensorId], written[written.Length / 2 + sensorId] });
         }
 
         [Test]

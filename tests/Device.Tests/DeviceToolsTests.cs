@@ -170,7 +170,8 @@ namespace Device.Tests
         }
 
         /// <summary>
-        /// Commands these tools send to an entity the device does not have go unanswered.
+        /// Commands these tools send to an entity the device does not have get return code 3, and
+        /// fail at once instead of waiting out every retry.
         /// </summary>
         [TestCase("Failed to get TDM mode", "TDMReplacementMode", "--get")]
         [TestCase("Failed to trigger TDM mode", "TDMReplacementMode", "--trigger")]
@@ -179,8 +180,10 @@ namespace Device.Tests
         [TestCase("Failed to get response from FW", "GetSerialNumber")]
         public void CommandToUnknownEntityFails(string message, params string[] toolArgs)
         {
-            var (exitCode, output) = RunTool(toolArgs, "-s", "1", "-w", "100");
+            var stopwatch = System.Diagnostics.Stopwatch.StartNew();
+            var (exitCode, output) = RunTool(toolArgs, "-s", "1", "-w", "3000");
 
+            Assert.Less(stopwatch.ElapsedMilliseconds, 3000);
             Assert.AreEqual((int)FirmwareErrorCodes.SendCommandToFwFailed, exitCode);
             StringAssert.Contains(message, output);
         }

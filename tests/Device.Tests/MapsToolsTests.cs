@@ -4,6 +4,7 @@ using System.Linq;
 using Digitizer.MapsTestTool.Logic;
 using DigitizerStandIn;
 using DigitizerTools.Common;
+using NCPTransportAPI.NCPTypes;
 using NUnit.Framework;
 
 namespace Device.Tests
@@ -61,8 +62,9 @@ namespace Device.Tests
         }
 
         /// <summary>
-        /// With no --limits there are no calculated limits, and every region stays on. The
-        /// finger effect map (10 h + v) has row sums 6, 46, ... 206.
+        /// With no --limits there are no calculated limits, and every region stays on; a map
+        /// tested after one with limits has none of its own. The finger effect map (10 h + v) has
+        /// row sums 6, 46, ... 206.
         /// </summary>
         [TestCase("--sa b0", MapTestErrorCodes.Success, "No saturation issues identified")]
         [TestCase("--sa f", MapTestErrorCodes.Success, "Test Summary")]
@@ -70,10 +72,9 @@ namespace Device.Tests
         [TestCase("--hu f:0.5,0.5,0.5,0.5,0.5", MapTestErrorCodes.UniformityOutOfLimits, "Uniformity Failed at index-0")]
         [TestCase("--hu f:7,1,0.5,0.5,0.5", MapTestErrorCodes.Success, "No uniformity issues identified")]
         [TestCase("--vu b0:0.001,0.001,0.001 --ilx", MapTestErrorCodes.UniformityOutOfLimits, "Uniformity Failed at index-2 limit=0.001, calculated=0.014, sum[2->3]=149, sum[3->4]=147")]
+        [TestCase("--limits b0:19,32 --hu f:7,1,0.5,0.5,0.5", MapTestErrorCodes.Success, "No uniformity issues identified")]
         public void MapsTestRunsWithoutCalculatedLimits(string options, MapTestErrorCodes expected, string reported)
         {
-            // The limits of an earlier run stay in MapsTestLogic's static data; a new process has none.
-            MapsTestLogic.MapsTestData = new TestData();
             string file = Path.Combine(_folder, "test.csv");
 
             var (exitCode, _) = RunMideMex(new[] { "Digitizer", "-t", "MapsTest" }.Concat(options.Split(' ')).Concat(new[] { "--outfile", file, "--noTimeExtensionOutfile" }).ToArray());
@@ -87,7 +88,6 @@ namespace Device.Tests
         [Test]
         public void MapsTestRunsTheStagesALimitsFileGives()
         {
-            MapsTestLogic.MapsTestData = new TestData();
             string limits = Path.Combine(_folder, "limits.csv");
             string file = Path.Combine(_folder, "test.csv");
             // Calculated limits only: no Saturation, hu or vu lines.
@@ -97,6 +97,32 @@ namespace Device.Tests
 
             Assert.AreEqual((int)MapTestErrorCodes.CalcualtedMapValOutOfLimitsLow, exitCode);
             StringAssert.Contains("CalcVal,24,@(2,2)", File.ReadAllText(file));
+        }
+
+        /// <summary>
+        /// The device leaves region 0 unused and gives region 1 the whole sensor.
+        /// </summary>
+        [Test]
+        public void MapsTestChecksTheRegionTheDeviceGives()
+        {
+            var saved = State.RegionConfig;
+            State.RegionConfig = new RegionConfigurationByteAntIndices
+            {
+                RegionActiveMode = new byte[4],
+                AntennasRegions = new[] { saved.AntennasRegions[1], saved.AntennasRegions[0], saved.AntennasRegions[2], saved.AntennasRegions[3] }
+            };
+            string file = Path.Combine(_folder, "test.csv");
+            try
+            {
+                var (exitCode, _) = RunMideMex("Digitizer", "-t", "MapsTest", "--hu", "f:0.5,0.5,0.5,0.5,0.5", "--outfile", file, "--noTimeExtensionOutfile");
+
+                Assert.AreEqual((int)MapTestErrorCodes.UniformityOutOfLimits, exitCode);
+                StringAssert.Contains("Uniformity Failed at index-0", File.ReadAllText(file));
+            }
+            finally
+            {
+                State.RegionConfig = saved;
+            }
         }
 
         [Test]

@@ -56,6 +56,20 @@ namespace FactorySequencer.Tests
         }
 
         [Test]
+        public void ReloadingTwoIniFilesKeepsTheSequencesOfBoth()
+        {
+            var first = Path.Combine(_folder, "first.ini");
+            var second = Path.Combine(_folder, "second.ini");
+            File.WriteAllLines(first, new[] { "[Main Sequence]", "True", "[True]", "Type=Exe", "CommandString=/bin/true", "RCodeBase=0" });
+            File.WriteAllLines(second, new[] { "[Recovery Sequence]", "True", "[True]", "Type=Exe", "CommandString=/bin/true", "RCodeBase=0" });
+            var launcher = new ProcLauncherInfra.ProcessLauncher();
+
+            launcher.ReloadConfigurations(new[] { first, second });
+
+            CollectionAssert.AreEquivalent(new[] { "Main Sequence", "Recovery Sequence" }, launcher.Configurations);
+        }
+
+        [Test]
         public void FailingStepRunsItsOnFailSequence()
         {
             var ini = string.Join(Environment.NewLine,

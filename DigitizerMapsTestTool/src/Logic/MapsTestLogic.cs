@@ -201,9 +201,8 @@ namespace Digitizer.MapsTestTool.Logic
         private static StringBuilder[] _sbSummaryTestResultPerRegion;
 
         /// <summary>
-        /// Shared static state: test objects assigned by RunTests stay set for the following maps
-        /// unless they are replaced, so a test configured for one map type can also be reported for
-        /// a later one.
+        /// Shared static state: RunTests sets the test objects of each map in turn, and the region
+        /// layout stays for every map.
         /// </summary>
         static public TestData MapsTestData = new TestData();
 
@@ -372,7 +371,7 @@ namespace Digitizer.MapsTestTool.Logic
                             {
                                 sbReport[i].AppendLine(string.Empty); // new line before summary report
                                 // The per-region summary array is sized by the test result count,
-                                // and this index assumes it matches RegionActiveMode's length.
+                                // which is RegionActiveMode's length for every map.
                                 sbReport[i].Append(_sbSummaryTestResultPerRegion[i]);
                             }
                         }
@@ -467,6 +466,12 @@ namespace Digitizer.MapsTestTool.Logic
                 _sbSummaryTestResult.AppendFormat($"band=0x{band}, ");
             }
             Tuple<TestMapType, int, TestLimitType> key = new(map.MapType, band, TestLimitType.CalcLimit);
+
+            // A test with no key for this map stays unset instead of keeping an earlier map's.
+            MapsTestData.ClLimitsTest = null;
+            MapsTestData.HuLimitsTest = null;
+            MapsTestData.VuLimitsTest = null;
+            MapsTestData.SatTest = null;
 
             _sbSummaryTestResult.AppendLine("");
             _sbSummaryTestResult.AppendFormat($"  Test => ");

@@ -115,10 +115,9 @@ namespace Digitizer.MapsTestTool.Logic
                     activeRegions.RegionActiveMode[activeRegionIndex] = 0;
                 }
             }
-            // Results are sized by the number of On regions, yet indexed below by the region's
-            // full index.
+            // Results are sized by every region, so a region index can be used directly.
             var ActiveRegionsList = Enumerable.Range(0, activeRegions.RegionActiveMode.Count()).Where(i => activeRegions.RegionActiveMode[i] == 1).ToList();
-            int[] regionsResults = new int[ActiveRegionsList.Count];
+            int[] regionsResults = new int[activeRegions.RegionActiveMode.Length];
             for (int activeRegionIndex = 0; activeRegionIndex < activeRegions.RegionActiveMode.Length; activeRegionIndex++)
             {
                 if (activeRegions.RegionActiveMode[activeRegionIndex] == (byte) RegionActiveMode.On)
@@ -167,10 +166,9 @@ namespace Digitizer.MapsTestTool.Logic
                 }
             }
 
-            for (int i = 0; i < ActiveRegionsList.Count; i++)
+            // i is the index of each On region in turn.
+            foreach (int i in ActiveRegionsList)
             {
-                // Uses the i-th region in the configuration, which matches the i-th active region
-                // only when the active ones come first.
                 ushort firstHAnt = activeRegions.AntennasRegions[i].FirstHAnt;
                 ushort lastHAnt = activeRegions.AntennasRegions[i].LastHAnt;
                 ushort firstVAnt = activeRegions.AntennasRegions[i].FirstVAnt;

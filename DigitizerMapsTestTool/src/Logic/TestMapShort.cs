@@ -170,7 +170,7 @@ namespace Digitizer.MapsTestTool.Logic
         }
 
         /// <summary>
-        /// Writes one CSV per region that is not Off; with more than one active region, each file
+        /// Writes one CSV per region that is not Off; with more than one such region, each file
         /// name gets the region number.
         /// </summary>
         protected override bool Dump(string fileName, bool append, bool displayMap, bool invertMapXAxis,bool invertMapYAxis,bool invertLabelXAxis,bool invertLabelYAxis, StringBuilder[] reportLog, int maxNumberOfRegions)
@@ -180,12 +180,11 @@ namespace Digitizer.MapsTestTool.Logic
 
             (string bandName, string bandId) = GetMapAndBandNames(MapType, _bandId);
             // Needs _activeRegions set by Test, so Dump must run after Test.
-            var ActiveRegionsList = Enumerable.Range(0, _activeRegions.RegionActiveMode.Count()).Where(i => _activeRegions.RegionActiveMode[i] == 1).ToList();
+            var ActiveRegionsList = Enumerable.Range(0, _activeRegions.RegionActiveMode.Count()).Where(i => _activeRegions.RegionActiveMode[i] != (byte) RegionActiveMode.Off).ToList();
 
             for (int region = 0; region < _activeRegions.RegionActiveMode.Length; region++)
             {
-                // Ignore regions (2) pass this check and get a file too, but they were left out of
-                // the count above.
+                // Ignore regions (2) pass this check and get a file too, as they are counted above.
                 if (_activeRegions.RegionActiveMode[region] != (byte) RegionActiveMode.Off)
                 {
                     sbMaps.Clear();

@@ -52,7 +52,7 @@ namespace MessagesManagement.Wrappers
                 GfxDriverName,
                 GfxDriverVersion,
                 IptDriverVersion,
-                BootloaderVersion,
+                data.BootloaderVersion,
                 data.SystemUpTime,
                 data.Status
             });

@@ -11,7 +11,7 @@ namespace MessagesManagement.Wrappers.BaseClasses
 	[Serializable]
 	public abstract class EventWrapper : IWrapper
     {
-		protected const string DATE_TIME_FORMAT = "hhmmss.fff_ddMMyyyy";
+		protected const string DATE_TIME_FORMAT = "HHmmss.fff_ddMMyyyy";
 		/// <summary>
 		/// Last sequence number seen per module, kept per instance; used to tell whether a module
 		/// restarted its numbering.

@@ -116,7 +116,7 @@ namespace Stylus.PenToolsCommon
             {
                 Payloads.GetPenIdResponse response = new Payloads.GetPenIdResponse();
                 UInt16 serialNumberUid = 0;
-                serialNumberUid = ConvertStringUidToUshort(); ;
+                serialNumberUid = ConvertStringUidToUshort(GattEnums.GattCharacteristicsShortUuid.SerialNumber); ;
 
                 foreach (var character in chars)
                 {
@@ -146,9 +146,9 @@ namespace Stylus.PenToolsCommon
             {
                 Payloads.BatteryStatusPayload response = new Payloads.BatteryStatusPayload();
                 UInt16 pressureLevelUid = 0;
-                // Looks up the same characteristic ID as the pen-ID reader; only byte 4 of its
-                // value is used as the battery percentage.
-                pressureLevelUid = ConvertStringUidToUshort();
+                // Byte 4 of the Battery Level value, after its 4-byte length header, is the battery
+                // percentage.
+                pressureLevelUid = ConvertStringUidToUshort(GattEnums.GattCharacteristicsShortUuid.BatteryLevel);
                 foreach (var character in chars)
                 {
                     if (character.Uuid == pressureLevelUid)
@@ -167,12 +167,12 @@ namespace Stylus.PenToolsCommon
         }
 
         /// <summary>
-        /// Parses the SerialNumber short UUID after stripping any 0x prefix; yields 0 when parsing
+        /// Parses a characteristic's short UUID after stripping any 0x prefix; yields 0 when parsing
         /// fails.
         /// </summary>
-        private static ushort ConvertStringUidToUshort()
+        private static ushort ConvertStringUidToUshort(string shortUuid)
         {
-            System.UInt16.TryParse(GattEnums.GattCharacteristicsShortUuid.SerialNumber.Replace("0x", "").Replace("0X", ""), System.Globalization.NumberStyles.AllowHexSpecifier, null, out UInt16 serialNumberUid);
+            System.UInt16.TryParse(shortUuid.Replace("0x", "").Replace("0X", ""), System.Globalization.NumberStyles.AllowHexSpecifier, null, out UInt16 serialNumberUid);
             return serialNumberUid;
         }
 
