@@ -290,15 +290,13 @@ namespace ThcDriver
             {
                 var length = microFrameSize;
                 var status = ReadBulkDataRegister(DATA_BULK_REGISTER_START_ADDRESS, length, out var data, out var writeBuffer, false);
+                dataReceived.Insert(i, data);
                 if (status != FT_STATUS.FT_OK)
                 {
                     _log.Error("Event sent");
                     OnErrorEvent?.Invoke(status);
-                    dataReceived.Insert(i, data);
                     return status;
                 }
-
-                dataReceived.Insert(i, data);
             }
 
             return FT_STATUS.FT_OK;
